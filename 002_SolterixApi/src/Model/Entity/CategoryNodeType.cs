@@ -1,0 +1,6 @@
+namespace Solterix.Api.Model.Entity {
+    /// <summary>
+    /// Kinds of node in the archive's category tree.
+    /// </summary>
+    public enum CategoryNodeType { ROOT, FOLDER, CATEGORY }
+}

@@ -1,0 +1,15 @@
+using ServiceStack;
+using ServiceStack.DataAnnotations;
+
+namespace Solterix.Appliance.Api
+{
+	/// <summary>
+	/// NotAuthenticated is 0, so it is the default value of a new ConnectionStatus.
+	/// </summary>
+	public enum ConnectionStatus
+	{
+		NotAuthenticated,
+		Authenticated,
+		ConnectionError
+	}
+}

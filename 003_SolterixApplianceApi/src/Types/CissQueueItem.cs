@@ -1,0 +1,18 @@
+using System;
+
+namespace Solterix.Appliance.Api.Types
+{
+    /// <summary>
+    /// One row per recipient, keyed by RecipientId within QueueId.
+    /// </summary>
+    public class CissQueueItem
+    {
+        public string QueueId { get; set; }
+        public long RecipientId { get; set; }
+        public DateTime Date { get; set; }
+        public string Sender { get; set; }
+        public string Recipient { get; set; }
+        public string Subject { get; set; }
+        public long Size { get; set; }
+    }
+}
