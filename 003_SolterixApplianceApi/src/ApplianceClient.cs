@@ -2207,7 +2207,7 @@ namespace Solterix.Appliance.Api
         {
             try
             {
-                var request = new UpdateAddressListEntryRequest {Data = data, ForceDelivery = forceDelivery};
+                var request = new UpdateAddressListEntryRequest {Id = data.Id.ToString(), Data = data, ForceDelivery = forceDelivery};
 
                 Send(request);
             }
@@ -2222,7 +2222,7 @@ namespace Solterix.Appliance.Api
         {
             try
             {
-                var request = new UpdateAddressListEntryRequest {Data = data, ForceDelivery = forceDelivery};
+                var request = new UpdateAddressListEntryRequest {Id = data.Id.ToString(), Data = data, ForceDelivery = forceDelivery};
 
                 await SendAsync(request);
             }
@@ -2365,7 +2365,7 @@ namespace Solterix.Appliance.Api
         {
             try
             {
-                var request = new UpdateDomainListEntryRequest {Data = data, ForceDelivery = forceDelivery};
+                var request = new UpdateDomainListEntryRequest {Id = data.Id.ToString(), Data = data, ForceDelivery = forceDelivery};
 
                 Send(request);
             }
@@ -2380,7 +2380,7 @@ namespace Solterix.Appliance.Api
         {
             try
             {
-                var request = new UpdateDomainListEntryRequest {Data = data, ForceDelivery = forceDelivery};
+                var request = new UpdateDomainListEntryRequest {Id = data.Id.ToString(), Data = data, ForceDelivery = forceDelivery};
 
                 await SendAsync(request);
             }
@@ -2522,7 +2522,7 @@ namespace Solterix.Appliance.Api
         {
             try
             {
-                var request = new UpdateSubjectListEntryRequest { Data = data, ForceDelivery = forceDelivery };
+                var request = new UpdateSubjectListEntryRequest { Id = data.Id.ToString(), Data = data, ForceDelivery = forceDelivery };
 
                 Send(request);
             }
@@ -2537,7 +2537,7 @@ namespace Solterix.Appliance.Api
         {
             try
             {
-                var request = new UpdateSubjectListEntryRequest { Data = data, ForceDelivery = forceDelivery };
+                var request = new UpdateSubjectListEntryRequest { Id = data.Id.ToString(), Data = data, ForceDelivery = forceDelivery };
 
                 await SendAsync(request);
             }

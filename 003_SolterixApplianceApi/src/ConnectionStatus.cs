@@ -10,6 +10,10 @@ namespace Solterix.Appliance.Api
 	{
 		NotAuthenticated,
 		Authenticated,
-		ConnectionError
+		ConnectionError,
+		// Results of the connection check (ProxyManager).
+		NotConnected = ConnectionError,
+		Connected = 3,
+		ProxyAuthenticationRequired = 4
 	}
 }

@@ -11,6 +11,7 @@ namespace Solterix.Appliance.Api
 		All,
 		Sender,
 		Recipient,
-		Subject
+		Subject,
+		Default = All
 	}
 }

@@ -14,6 +14,9 @@ namespace Solterix.Appliance.Api
 		CissQueue,
 		SpamQueue,
 		VirusQueue,
-		SpamAndCissQueue = 100
+		SpamAndCissQueue = 100,
+		All = SpamAndCissQueue,
+		Spam = SpamQueue,
+		Ciss = CissQueue
 	}
 }

@@ -11,6 +11,7 @@ namespace Solterix.Appliance.Api
 	{
 		Smtp,
 		Pop3,
-		All
+		All,
+		SMTP = Smtp
 	}
 }

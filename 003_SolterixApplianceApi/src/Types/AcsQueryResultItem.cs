@@ -37,7 +37,7 @@ namespace Solterix.Appliance.Api.Types
         /// </summary>
         public long Encryption { get; set; }
         public string StorageGUID { get; set; }
-        public int Direction { get; set; }
+        public long Direction { get; set; }
 
         /// <summary>Document has been declined. Storagecontainer.isDeclined</summary>
         public int State { get; set; }

@@ -17,6 +17,10 @@ namespace Solterix.Appliance.Api.Types
 		csConflict,
 		csAllAcepted,
 		csAllRejected,
-		csIgnore
+		csIgnore,
+		Disregard = csIgnore,
+		CATEGORY_ID_UNCLEAR = csSuggested,
+		CATEGORY_ID_BLOCKING_VOTE_CONFLICT = csConflict,
+		CATEGORY_ID_BLOCKING_VOTE_PENDING = csAwaitingVotes
 	}
 }
