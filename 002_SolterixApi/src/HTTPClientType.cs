@@ -6,6 +6,8 @@ namespace Solterix.Api
     public enum HTTPClientType
     {
         IpHTTP = 0,
-        WinInet = 1
+        WinInet = 1,
+        simple = IpHTTP,
+        basic = WinInet
     }
 }
