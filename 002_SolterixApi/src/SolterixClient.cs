@@ -98,6 +98,21 @@ namespace Solterix.Api
             get { return MailSealerServiceAsync.GetInstance(this); }
         }
 
+        public MailDepotService MailDepotService
+        {
+            get { return MailDepotService.GetInstance(this); }
+        }
+
+        public FileTransferService FileTransferService
+        {
+            get { return FileTransferService.GetInstance(this); }
+        }
+
+        public ComplianceLogServiceAsync ComplianceLogServiceAsync
+        {
+            get { return ComplianceLogServiceAsync.GetInstance(this); }
+        }
+
         #endregion
 
         #region Request notifications

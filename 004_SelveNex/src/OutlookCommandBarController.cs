@@ -5,6 +5,8 @@ namespace SelveNex
     using Solterix.Api.Model.Entity;
     using Solterix.Api.Model.Store;
     using CalroRia;
+    using SavedQueryNode = Solterix.Api.Model.Entity.SavedQueryNode;
+    using SavedQueryStore = Solterix.Api.Model.Store.SavedQueryStore;
     using System;
     using System.Collections.Generic;
     using System.Windows.Forms;

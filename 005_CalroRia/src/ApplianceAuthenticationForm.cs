@@ -2,6 +2,7 @@ namespace CalroRia {
 
     using DevExpress.XtraEditors.Controls;
     using DevExpress.XtraSplashScreen;
+    using Solterix.Appliance.Api;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;

@@ -1,4 +1,5 @@
 using Solterix.Appliance.Api.Types;
+using Solterix.Api.Model.Entity;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,4 +1,5 @@
 using Solterix.Appliance.Api.Types;
+using Solterix.Api.Model.Entity;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -181,4 +182,9 @@ namespace CalroRia
         }
 
     }
+
+    /// <summary>
+    /// Called for each category node ForeachCategory visits.
+    /// </summary>
+    public delegate void CategoryIterationHandler(CategoryNode node);
 }

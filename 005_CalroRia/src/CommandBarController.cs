@@ -47,7 +47,7 @@ namespace CalroRia
             ComandBarItemClick?.Invoke(this, new CommandBarItemClickEventArgs(commandId));
         }
 
-        public void OnExecuteSavedQuery(SavedQueryNode savedQueryNode)
+        public void OnExecuteSavedQuery(Solterix.Api.Model.Entity.SavedQueryNode savedQueryNode)
         {
             if (ExecuteSavedQuery != null)
             {
@@ -67,25 +67,25 @@ namespace CalroRia
             this.commandId = commandId;
         }
 
-        public int CommandId
+        public CommandBarItemId CommandId
         {
             get
             {
-                return commandId;
+                return (CommandBarItemId)commandId;
             }
         }
     }
 
     public class ExecuteSavedQueryEventArgs : EventArgs
     {
-        private SavedQueryNode node;
+        private Solterix.Api.Model.Entity.SavedQueryNode node;
 
-        public ExecuteSavedQueryEventArgs(SavedQueryNode node)
+        public ExecuteSavedQueryEventArgs(Solterix.Api.Model.Entity.SavedQueryNode node)
         {
             this.node = node;
         }
 
-        public SavedQueryNode Node
+        public Solterix.Api.Model.Entity.SavedQueryNode Node
         {
             get
             {

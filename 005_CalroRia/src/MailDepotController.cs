@@ -1,5 +1,6 @@
 using Solterix.Appliance.Api;
 using Solterix.Appliance.Api.Types;
+using Solterix.Api.Controller;
 using System;
 using System.Collections.Generic;
 using System.Linq;

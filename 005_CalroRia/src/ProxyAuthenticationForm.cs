@@ -1,6 +1,7 @@
 using System.Threading.Tasks;
 using DevExpress.XtraEditors;
 using ServiceStack;
+using Solterix.Appliance.Api;
 
 namespace CalroRia
 {

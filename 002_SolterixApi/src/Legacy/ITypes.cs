@@ -51,7 +51,9 @@ namespace Solterix.Api.Legacy
         csConflict = 5,
         csAllAcepted = 6,
         csAllRejected = 7,
-        csIgnore = 8
+        csIgnore = 8,
+        sets_Suggested = csSuggested, sets_Accepted = csAccepted, sets_Rejected = csRejected, sets_WaitingForVote = csAwaitingVotes,
+        sets_Conflict = csConflict, sets_AllAccepted = csAllAcepted, sets_AllRejected = csAllRejected
     }
 
     [Obfuscation(Exclude = true)]
@@ -132,7 +134,8 @@ namespace Solterix.Api.Legacy
   public enum TRoSavedQueryType {
         qtSimple = 0,
         qtAdvanced = 1,
-        qtRawQuery = 2
+        qtRawQuery = 2,
+        Simple = qtSimple, Advanced = qtAdvanced, FullText = qtRawQuery, rqtAdvanced = qtAdvanced, rqtRaw = qtRawQuery
     }
     
     [Obfuscation(Exclude = true)]

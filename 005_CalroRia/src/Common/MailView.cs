@@ -15,9 +15,13 @@ using DevExpress.Utils.Menu;
 
 namespace CalroRia.Common
 {
+  using Solterix.Api;
+  using Solterix.Api.Controller;
+  using Solterix.Api.Model.Entity;
+
   #region MailView
 
-  public class MailView : XtraUserControl
+  public partial class MailView : XtraUserControl
   {
     #region Member
 
@@ -245,13 +249,10 @@ namespace CalroRia.Common
 
       this.UpdateHeaderLayout();
 
-      this.barButtonItemOpenAttachment.Enabled = !App.Instance.GroupPolicy.MailDepotRules.DisableAttachmentsInPreview;
-      this.barButtonItemSaveAttachment.Enabled = !App.Instance.GroupPolicy.MailDepotRules.DisableAttachmentsInPreview;
+      this.barButtonItemOpenAttachment.Enabled = !ClientController.Instance.Client.Session.GroupPolicy.MailDepotRules.DisableAttachmentsInPreview;
+      this.barButtonItemSaveAttachment.Enabled = !ClientController.Instance.Client.Session.GroupPolicy.MailDepotRules.DisableAttachmentsInPreview;
 
-      if (this.mailController.GetBodyView() == null)
-        this.webBrowser.Navigate(this.mailController.BodyUrl);
-      else
-        this.webBrowser.DocumentText = this.mailController.GetBodyView();
+      this.webBrowser.Navigate(this.mailController.BodyUrl);
     }
 
     private void layoutMailHeader_Resize(object sender, EventArgs e)
@@ -260,6 +261,7 @@ namespace CalroRia.Common
 
     private void UpdateHeaderLayout()
     {
+      this.ShowMailHeader();
     }
 
     private void barButtonItemSaveAttachment_ItemClick(object sender, ItemClickEventArgs e)
@@ -316,14 +318,13 @@ namespace CalroRia.Common
         return;
       }
 
-      if (App.Instance.GroupPolicy.MailDepotRules.DisableAttachmentsInPreview)
+      if (ClientController.Instance.Client.Session.GroupPolicy.MailDepotRules.DisableAttachmentsInPreview)
       {
         AlvarioMessageBox.ShowInformation(I18n.GetText("AttachmentDownloadWasDisabledByTheAdministrator"), App.Instance.HostWindow);
         return;
       }
 
-      string url = await this.mailController.ExtractAttachment(attachment);
-      this.Invoke(new Action(() => WebClientDownloadForm.DownloadFile(url, filename, callback)));
+      this.mailController.ExtractAttachment(attachment, (s, ea) => this.Invoke(new Action(() => WebClientDownloadForm.DownloadFile(ea.Url, filename, callback))));
     }
 
     public virtual void OnPreviousMail()
@@ -366,7 +367,7 @@ namespace CalroRia.Common
     private void webBrowser_Navigating(object sender, WebBrowserNavigatingEventArgs e)
     {
       if (e.Url.AbsoluteUri.ToLower().StartsWith("about:blank") ||
-          e.Url.AbsoluteUri.ToLower().StartsWith(App.Instance.ApplianceUrl.ToLower()))
+          e.Url.AbsoluteUri.ToLower().StartsWith(ClientController.Instance.Client.ApplianceUrl.ToLower()))
       {
         return;
       }
@@ -618,7 +619,7 @@ namespace CalroRia.Common
 
   #region ProgressForm
 
-  public class ProgressForm : XtraForm
+  public partial class ProgressForm : XtraForm
   {
     #region Member
 

@@ -35,7 +35,7 @@ namespace CalroRia.MailViewer
     private void InitializeComponent()
     {
       System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MailViewerForm));
-      this.mailViewerControl = new CalroRia.MailViewer.MailViewerControl();
+      this.mailViewerControl = new CalroRia.Common.MailView();
       this.SuspendLayout();
       // 
       // mailViewerControl
@@ -59,6 +59,6 @@ namespace CalroRia.MailViewer
 
     #endregion
 
-    private MailViewerControl mailViewerControl;
+    private CalroRia.Common.MailView mailViewerControl;
   }
 }

@@ -37,7 +37,7 @@ namespace CalroRia.MailViewer
     {
     }
 
-    public MailViewerControl MailViewerControl
+    public CalroRia.Common.MailView MailViewerControl
     {
       get { return mailViewerControl; }
     }

@@ -1,7 +1,7 @@
 using System.ComponentModel;
 using DevExpress.XtraEditors;
 
-namespace CalroRia.Views
+namespace CalroRia.Base
 {
   public class BaseView : XtraUserControl
   {

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using DevExpress.Utils.Behaviors;
 using DevExpress.XtraEditors;
 using CalroRia.Properties;
+using CalroRia.Base;
 
 
 namespace CalroRia.Views

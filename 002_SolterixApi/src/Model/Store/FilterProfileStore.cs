@@ -10,6 +10,17 @@ namespace Solterix.Api.Model.Store {
 	public class FilterProfileStore {
 		private List<TRoFilterProfile> list = new List<TRoFilterProfile>();
 
+		/// <summary>
+		/// Snapshot copy taken under the lock.
+		/// </summary>
+		public TRoFilterProfile[] Items {
+			get {
+				lock (list) {
+					return list.ToArray();
+				}
+			}
+		}
+
 		public void Refresh(EventHandler callback) {
 			ClientController.Instance.Client.SpamfinderServiceAsync.GetFilterProfileList(delegate(TRoFilterProfile[] filterProfiles) {
 				lock (list) {

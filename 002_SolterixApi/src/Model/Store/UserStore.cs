@@ -10,6 +10,17 @@ namespace Solterix.Api.Model.Store {
 	public class UserStore {
 		private List<TRoUser> list = new List<TRoUser>();
 
+		/// <summary>
+		/// Snapshot copy taken under the lock.
+		/// </summary>
+		public TRoUser[] Items {
+			get {
+				lock (list) {
+					return list.ToArray();
+				}
+			}
+		}
+
 		public void Refresh(EventHandler callback) {
 			ClientController.Instance.Client.CoreServiceAsync.GetUserList(delegate(TRoUser[] users) {
 				lock (list) {

@@ -7,6 +7,10 @@ using DevExpress.XtraEditors;
 
 namespace CalroRia.Views.MailDepot
 {
+    using MailDepotController = Solterix.Api.Controller.MailDepotController;
+    using CategoryNode = Solterix.Api.Model.Entity.CategoryNode;
+    using Settings = global::CalroRia.Settings;
+
     public partial class CategorySelectionForm : XtraForm
     {
         private MailDepotController mdc;

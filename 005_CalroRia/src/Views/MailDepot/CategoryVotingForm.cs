@@ -216,6 +216,31 @@ namespace CalroRia.Views.MailDepot
             }
         }
 
+        /// <summary>
+        /// Queries the mails of the category that wait for a vote: suggested, awaiting votes or in
+        /// conflict, newest first. Store_QueryCompleted binds the result.
+        /// </summary>
+        private void LoadGridData(string categoryGuid)
+        {
+            TRoAcsQuery query = new TRoAcsQuery();
+            query.NewQuery = true;
+            query.QueryString = "";
+            query.Storages = new string[0];
+            query.Categories = new string[] { categoryGuid };
+            query.DeputyAddresses = new string[0];
+            query.States = new TRoCategoryIdState[] { TRoCategoryIdState.sets_Suggested, TRoCategoryIdState.sets_Conflict, TRoCategoryIdState.sets_WaitingForVote };
+            query.IncludeDeleted = false;
+            query.MaxResults = 10000;
+            query.MaxResponseTime = 60000;
+            query.Page = 1;
+            query.Rows = 10000;
+            query.SortField = "date";
+            query.SortDirection = "desc";
+
+            this.ShowLoadingIndicator();
+            this.store.Query(query, this.Store_QueryCompleted);
+        }
+
         private void GridDataLoaded()
         {
             this.gridControl.DataSource = this.store.QueryResult.Rows;

@@ -7,6 +7,8 @@ using Solterix.Api.Legacy;
 
 namespace CalroRia.Views.MailDepot
 {
+    using Settings = global::CalroRia.Settings;
+
     public partial class MailDepotAdvancedQueryForm : XtraForm
     {
         public MailDepotAdvancedQueryForm()

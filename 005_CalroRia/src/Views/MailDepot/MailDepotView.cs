@@ -14,19 +14,22 @@ using DevExpress.XtraTreeList.Nodes;
 
 using Solterix.Api;
 using Solterix.Api.Controller;
-using Solterix.Api.Controller.Properties;
 using Solterix.Api.Legacy;
 using Solterix.Api.Model.Entity;
 using Solterix.Api.Model.Store;
 using Solterix.Api.Model.Ui;
 
 using CalroRia.Common;
-using CalroRia.Views.Administration;
-using CalroRia.Views.Client;
 using CalroRia.Debug;
 
 namespace CalroRia.Views.MailDepot
 {
+    using MailDepotController = Solterix.Api.Controller.MailDepotController;
+    using MailDepotMailController = Solterix.Api.Controller.MailDepotMailController;
+    using SavedQueryStore = Solterix.Api.Model.Store.SavedQueryStore;
+    using CategoryNode = Solterix.Api.Model.Entity.CategoryNode;
+    using Settings = global::CalroRia.Settings;
+
     public partial class MailDepotView : CalroRia.Base.BaseView
     {
         MailDepotController mdc;
@@ -257,7 +260,7 @@ namespace CalroRia.Views.MailDepot
             ClientController.Instance.OnException += new OnErrorHandler(ClientErrorHandler);
 
             CommandBarController.Instance.CommandBar.HideAllRibbonGroups();
-            CommandBarController.Instance.CommandBar.RibbonGroupSetVisible(RIBBON_GROUP.Archive, true);
+            CommandBarController.Instance.CommandBar.RibbonGroupSetVisible(CommandBarGroupId.CMD_GROUP_MAIL, true);
 
             // Exactly one of Start Audit and Finish Audit is visible, depending on whether a
             // session is held.
@@ -741,7 +744,7 @@ namespace CalroRia.Views.MailDepot
             }
         }
 
-        private void gridView_CustomUnboundColumnData(object sender, DevExpress.XtraGrid.Views.Base.CustomColumnDataEventArgs e)
+        private void gridView_CustomUnboundColumnData(object o, DevExpress.XtraGrid.Views.Base.CustomColumnDataEventArgs e)
         {
             if (e.IsGetData)
             {
@@ -915,7 +918,7 @@ namespace CalroRia.Views.MailDepot
             }
         }
 
-        private void treeList_GetNodeDisplayValue(object sender, GetNodeDisplayValueEventArgs e)
+        private void treeList_GetNodeDisplayValue(object o, GetNodeDisplayValueEventArgs e)
         {
             TRoAcsQueryResultItem[] items = treeList.DataSource as TRoAcsQueryResultItem[];
             // Nodes whose Id falls outside the bound array keep their default value.

@@ -570,7 +570,7 @@ namespace CalroRia.Views.Settings
             gridControl.MenuManager = barManager;
             gridControl.Name = "gridControl";
             gridControl.RepositoryItems.AddRange(new RepositoryItem[] { repositoryItemPictureEdit1 });
-            gridControl.ViewCollection.AddRange(new BaseView[] { gridView });
+            gridControl.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { gridView });
             // 
             // barSubItem1
             // 

@@ -1,7 +1,7 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraLayout;
-using Solterix.Api.ClientController;
+using static Solterix.Api.ClientController;
 using Solterix.Api.Legacy;
 using System;
 using System.ComponentModel;

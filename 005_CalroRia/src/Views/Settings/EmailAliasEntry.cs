@@ -1,4 +1,4 @@
-using Solterix.Api.ClientController;
+using static Solterix.Api.ClientController;
 using Solterix.Api.Legacy;
 using System;
 using System.Collections.Generic;

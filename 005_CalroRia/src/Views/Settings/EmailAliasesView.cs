@@ -273,7 +273,7 @@ namespace CalroRia.Views.Settings
                             });
                         }
 
-                        ClientController.Instance.Client.CoreServiceAsync.SaveLocalRecipient(alias.LocalRecipient, delegate()
+                        ClientController.Instance.Client.CoreServiceAsync.SaveLocalRecipient(alias.LocalRecipient, delegate(long recipientID)
                         {
                         });
                     }

@@ -38,7 +38,7 @@ namespace CalroRia.Views.Spamfinder
       {
          CommandBarController.Instance.ComandBarItemClick += OnCommandBarItemClick;
 
-         Settings.RestoreGridLayout("CissQueueView", gcQueue);
+         global::CalroRia.Settings.RestoreGridLayout("CissQueueView", gcQueue);
 
          qc = new CissQueueController();
          UpdateBarItems();
@@ -111,7 +111,7 @@ namespace CalroRia.Views.Spamfinder
       {
          ClientController.Instance.OnException -= ClientErrorHandler;
 
-         Settings.SaveGridLayout("CissQueueView", gcQueue);
+         global::CalroRia.Settings.SaveGridLayout("CissQueueView", gcQueue);
 
          base.OnDeactivated();
       }

@@ -34,7 +34,7 @@ namespace CalroRia.Views.Spamfinder
             CommandBarController.Instance.ComandBarItemClick += OnCommandBarItemClick;
 
             // Load grid layout from settings
-            Settings.RestoreGridLayout("SpamQueueView", gcQueue);
+            global::CalroRia.Settings.RestoreGridLayout("SpamQueueView", gcQueue);
 
             qc = new SpamQueueController();
 
@@ -103,7 +103,7 @@ namespace CalroRia.Views.Spamfinder
             ClientController.Instance.OnException -= ClientErrorHandler;
 
             // Save grid layout to settings
-            Settings.SaveGridLayout("SpamQueueView", gcQueue);
+            global::CalroRia.Settings.SaveGridLayout("SpamQueueView", gcQueue);
 
             base.OnDeactivated();
         }
@@ -259,8 +259,8 @@ namespace CalroRia.Views.Spamfinder
         /// </summary>
         private void UpdateBarItems()
         {
-            TRoGroupPolicySpamfinder sf = ClientController.Instance.Client.Session.GroupPolicy.SpamfinderRules;
-            TRoGroupPolicySpamfinderFilterLists sf_fl = ClientController.Instance.Client.Session.GroupPolicy.SpamfinderFilterListsRules;
+            TRoGroupPolicyRuleSpamfinder sf = ClientController.Instance.Client.Session.GroupPolicy.SpamfinderRules;
+            TRoGroupPolicyRuleSpamfinderFilterLists sf_fl = ClientController.Instance.Client.Session.GroupPolicy.SpamfinderFilterListsRules;
 
             barButtonItemViewMail.Enabled = gridView.SelectedRowsCount == 1 && !sf.DisablePreview;
             barSubItemDeliver.Enabled = gridView.SelectedRowsCount > 0;

@@ -1,0 +1,12 @@
+namespace CalroRia
+{
+    /// <summary>
+    /// How requests reach the appliance (the ProxyType setting).
+    /// </summary>
+    public enum HttpProxySettingsType
+    {
+        SystemProxy = 0,
+        NoProxy = 1,
+        CustomProxy = 2
+    }
+}

@@ -1,0 +1,12 @@
+namespace CalroRia.Views.Settings
+{
+    /// <summary>
+    /// The user's domain whitelist.
+    /// </summary>
+    public class DomainWhiteListView : FilterListView
+    {
+        public DomainWhiteListView() : base(FilterListEntryType.DomainWhitelist)
+        {
+        }
+    }
+}

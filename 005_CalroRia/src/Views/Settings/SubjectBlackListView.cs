@@ -1,0 +1,12 @@
+namespace CalroRia.Views.Settings
+{
+    /// <summary>
+    /// The user's subject blacklist.
+    /// </summary>
+    public class SubjectBlackListView : FilterListView
+    {
+        public SubjectBlackListView() : base(FilterListEntryType.SubjectBlacklist)
+        {
+        }
+    }
+}

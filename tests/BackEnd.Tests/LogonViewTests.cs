@@ -1,0 +1,81 @@
+using System;
+using System.Windows.Forms;
+using CalroRia.Common;
+using DevExpress.XtraEditors;
+using Solterix.Api;
+using Xunit;
+
+namespace BackEnd.Tests
+{
+    [Collection(ApplianceCollection.Name)]
+    public class LogonViewTests : IDisposable
+    {
+        private readonly ApplianceFixture appliance;
+        private readonly Form form = new Form();
+        private readonly LogonView view;
+        private int initialized;
+
+        public LogonViewTests(ApplianceFixture appliance)
+        {
+            this.appliance = appliance;
+            appliance.Client.Session.Reset();
+            Ui.Reset();
+            // As the add-in does when Outlook loads it, before any view exists.
+            CalroRia.Brand.SetResourcePath(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "backend-tests"));
+            view = new LogonView();
+            view.Dock = DockStyle.Fill;
+            view.SessionInitialized += (sender, e) => initialized++;
+            form.Controls.Add(view);
+            form.Show();
+            view.OnActivated();
+        }
+
+        /// <summary>Types the URL, leaves the field (the realms are fetched), picks the realm,
+        /// types user and password and presses Logon.</summary>
+        private void LogOnAs(string username, string password)
+        {
+            ComboBoxEdit url = Ui.Field<ComboBoxEdit>(view, "cbUrl");
+            ComboBoxEdit realm = Ui.Field<ComboBoxEdit>(view, "cbRealm");
+            url.Focus();
+            url.Text = appliance.Url;
+            Ui.Field<TextEdit>(view, "edtUsername").Focus();
+            Ui.WaitFor(() => realm.Properties.Items.Contains("local") && realm.Enabled, "the realm list");
+            realm.SelectedIndex = realm.Properties.Items.IndexOf("local");
+            Ui.Field<TextEdit>(view, "edtUsername").Text = username;
+            Ui.Field<TextEdit>(view, "edtPassword").Text = password;
+            SimpleButton logon = Ui.Field<SimpleButton>(view, "btnLogon");
+            Ui.WaitFor(() => logon.Enabled, "the Logon button");
+            logon.PerformClick();
+        }
+
+        [Fact]
+        public void LogonRaisesSessionInitializedWithTheSessionInitialized()
+        {
+            LogOnAs("jdoe", "secret");
+
+            Ui.WaitFor(() => initialized == 1, "SessionInitialized");
+            Assert.Equal(2, appliance.Client.Session.UserID);
+            Assert.NotNull(appliance.Client.Session.GroupPolicy);
+            Assert.NotEmpty(appliance.Client.Session.LocalRecipientStore.Items);
+            Assert.Empty(Ui.Messages);
+        }
+
+        [Fact]
+        public void WrongPasswordShowsAuthenticationFailedAndRaisesNothing()
+        {
+            LogOnAs("jdoe", "wrong");
+
+            Ui.WaitFor(() => Ui.Messages.Length == 1, "the error message");
+            Assert.Equal("Authentication failed.", Ui.Messages[0]);
+            Ui.Pump();
+            Assert.Equal(0, initialized);
+            Assert.Equal(0, appliance.Client.Session.UserID);
+        }
+
+        public void Dispose()
+        {
+            view.OnDeactivated();
+            form.Dispose();
+        }
+    }
+}
