@@ -72,12 +72,24 @@ namespace Solterix.Api
             });
         }
 
+        /// <summary>
+        /// A handler that an earlier handler removed (a view closed by the logoff a failure causes)
+        /// is not called any more.
+        /// </summary>
         internal void RaiseException(string service, string method, Exception exception)
         {
             OnErrorHandler handler = OnException;
             if (handler != null)
             {
-                handler(this, new ExceptionEventArgs(exception, service, method));
+                ExceptionEventArgs args = new ExceptionEventArgs(exception, service, method);
+                foreach (OnErrorHandler subscriber in handler.GetInvocationList())
+                {
+                    OnErrorHandler current = OnException;
+                    if (current != null && Array.IndexOf(current.GetInvocationList(), subscriber) >= 0)
+                    {
+                        subscriber(this, args);
+                    }
+                }
             }
         }
     }

@@ -4,6 +4,9 @@ using ApplianceStandIn;
 using Solterix.Api;
 using Xunit;
 
+// Every test drives the one ClientController of the program: they run one after the other.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace BackEnd.Tests
 {
     /// <summary>
@@ -22,6 +25,14 @@ namespace BackEnd.Tests
         }
 
         public ApplianceServer Server { get; private set; }
+
+        private ProgramFixture program;
+
+        /// <summary>The program as the host starts it, started on first use.</summary>
+        public ProgramFixture Program
+        {
+            get { return program ?? (program = new ProgramFixture(this)); }
+        }
 
         public string Url
         {
@@ -65,6 +76,7 @@ namespace BackEnd.Tests
 
         public void Dispose()
         {
+            if (program != null) program.Dispose();
             ClientController.Instance.Client.Session.Reset();
             Server.Stop();
         }
