@@ -107,12 +107,14 @@ namespace BackEnd.Tests
         }
 
         /// <summary>
-        /// Reloads the appliance's seed data (which ends every session), opens the add-in's pane
-        /// and logs on through the logon view as a user does; returns when the start view shows.
+        /// Reloads the appliance's seed data (which ends every session; change, if given, then
+        /// alters it), opens the add-in's pane and logs on through the logon view as a user does;
+        /// returns when the start view shows.
         /// </summary>
-        public void LogOn(string username = "jdoe", string password = "secret")
+        public void LogOn(string username = "jdoe", string password = "secret", Action<ApplianceStandIn.ApplianceData> change = null)
         {
             appliance.Server.LoadData(ApplianceStandIn.ApplianceServer.DefaultDataFile);
+            if (change != null) change(appliance.Server.Data);
             Ui.Reset();
             if (Do(() => ClientController.Instance.Client.Session.UserID) > 0)
             {
