@@ -632,6 +632,7 @@ namespace SelveNex
       this.adxRibbonButtonShowMailDepotMail.Ribbons = AddinExpress.MSO.ADXRibbons.msrOutlookExplorer;
       this.adxRibbonButtonShowMailDepotMail.Size = AddinExpress.MSO.ADXRibbonXControlSize.Large;
       this.adxRibbonButtonShowMailDepotMail.Tag = ((short)(10414));
+      this.adxRibbonButtonShowMailDepotMail.OnClick += new AddinExpress.MSO.ADXRibbonOnAction_EventHandler(this.adxRibbonButton_OnClick);
       // 
       // adxRibbonMenu1
       // 

@@ -235,6 +235,10 @@ namespace CalroRia
                     ConnectionDropped();
                 }
             }
+            else if (this.InvokeRequired)
+            {
+                this.Invoke(new Action(() => Utils.ShowError(e.Exception.Message)));
+            }
             else
             {
                 Utils.ShowError(e.Exception.Message);

@@ -77,7 +77,7 @@ namespace CalroRia
         {
             // A failed request never reaches the query callback, so the view is unlocked here.
             HideLoadingIndicator();
-            barButtonItemSearch.Enabled = true;
+            gcQueue.Invoke(new System.Action(() => barButtonItemSearch.Enabled = true));
         }
 
         private void ShowLoadingIndicator()
@@ -141,7 +141,7 @@ namespace CalroRia
             {
                 // Grid has to be updated in main thread
                 gcQueue.Invoke(new System.Action<TRoOutgoingQueueItem[]>(UpdateDataSource), new object[] {qc.Store.QueryResult.Rows});
-                barButtonItemSearch.Enabled = true;
+                gcQueue.Invoke(new System.Action(() => barButtonItemSearch.Enabled = true));
                 HideLoadingIndicator();
             });
         }

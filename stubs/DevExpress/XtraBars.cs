@@ -630,6 +630,7 @@ namespace DevExpress.XtraBars
             holder.Fill(view.DropDownItems, true);
             // The sub menu is built anew each time it opens, so it shows the current links.
             view.DropDownOpening += (s, e) => holder.Fill(view.DropDownItems, true);
+            view.DropDownClosed += (s, e) => { foreach (ToolStripItem item in view.DropDownItems) if (item is EditorHost host && host.Control is SpinEdit spin) spin.PostValue(); };
             yield return view;
         }
     }
@@ -672,7 +673,7 @@ namespace DevExpress.XtraBars
                 yield return new ToolStripLabel();
                 yield break;
             }
-            if (!(editor is CheckEdit) && !string.IsNullOrEmpty(Caption) && link.UserPaintStyle != BarItemPaintStyle.Standard)
+            if (!(editor is CheckEdit) && !string.IsNullOrEmpty(Caption) && (inMenu || link.UserPaintStyle != BarItemPaintStyle.Standard))
                 yield return new ToolStripLabel { Name = "caption" };
             if (editor is CheckEdit check) check.AutoSize = true;
             var host = new EditorHost(editor, editor is CheckEdit ? -1 : Width) { Margin = new Padding(1, 2, 1, 1) };

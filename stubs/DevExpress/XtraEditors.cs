@@ -502,6 +502,13 @@ namespace DevExpress.XtraEditors
             EditValueChanged?.Invoke(this, EventArgs.Empty);
             properties.RaiseEditValueChanged(this);
         }
+
+        /// <summary>Takes the typed text as the value (DevExpress posts it when the editor's bar menu closes).</summary>
+        internal void PostValue()
+        {
+            decimal typed;
+            if (decimal.TryParse(Text, out typed) && typed != Value) Value = typed;
+        }
     }
 
     public class DateEdit : DateTimePicker

@@ -44,6 +44,12 @@ namespace BackEnd.Tests
             get { return ClientController.Instance.Client; }
         }
 
+        /// <summary>Logs the running program (if any) off, so that it leaves ClientController to the test.</summary>
+        public void LogOffProgram()
+        {
+            if (program != null) program.LogOff();
+        }
+
         /// <summary>Logs on as LogonView does; returns whether the appliance accepted.</summary>
         public bool Logon(string username, string password, string realm = "local")
         {

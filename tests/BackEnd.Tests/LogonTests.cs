@@ -15,6 +15,7 @@ namespace BackEnd.Tests
         public LogonTests(ApplianceFixture appliance)
         {
             this.appliance = appliance;
+            appliance.LogOffProgram();
             appliance.Client.Session.Reset();
         }
 
@@ -50,21 +51,25 @@ namespace BackEnd.Tests
             appliance.Client.Session.Reset();
 
             bool answered = false;
-            ExceptionEventArgs error = ApplianceFixture.Wait<ExceptionEventArgs>(done =>
+            OnErrorHandler handler = null;
+            ExceptionEventArgs error;
+            try
             {
-                OnErrorHandler handler = null;
-                handler = (sender, e) =>
+                error = ApplianceFixture.Wait<ExceptionEventArgs>(done =>
                 {
-                    ClientController.Instance.OnException -= handler;
-                    done(e);
-                };
-                ClientController.Instance.OnException += handler;
-                appliance.Client.CoreServiceAsync.Ping(state => answered = true);
-            });
+                    handler = (sender, e) => done(e);
+                    ClientController.Instance.OnException += handler;
+                    appliance.Client.CoreServiceAsync.GetGroupPolicy(policy => answered = true);
+                });
+            }
+            finally
+            {
+                ClientController.Instance.OnException -= handler;
+            }
 
             Assert.False(answered);
             Assert.Equal("CoreService", error.Service);
-            Assert.Equal("Ping", error.Method);
+            Assert.Equal("GetGroupPolicy", error.Method);
             Assert.IsType<ERoNoSessionFound>(error.Exception);
         }
 

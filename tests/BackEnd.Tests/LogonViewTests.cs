@@ -18,6 +18,7 @@ namespace BackEnd.Tests
         public LogonViewTests(ApplianceFixture appliance)
         {
             this.appliance = appliance;
+            appliance.LogOffProgram();
             appliance.Client.Session.Reset();
             Ui.Reset();
             // As the add-in does when Outlook loads it, before any view exists.

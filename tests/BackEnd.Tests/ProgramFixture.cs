@@ -109,11 +109,11 @@ namespace BackEnd.Tests
         /// <summary>
         /// Reloads the appliance's seed data (which ends every session; change, if given, then
         /// alters it), opens the add-in's pane and logs on through the logon view as a user does;
-        /// returns when the start view shows.
+        /// returns when the start view shows. With reload false the appliance keeps its data.
         /// </summary>
-        public void LogOn(string username = "jdoe", string password = "secret", Action<ApplianceStandIn.ApplianceData> change = null)
+        public void LogOn(string username = "jdoe", string password = "secret", Action<ApplianceStandIn.ApplianceData> change = null, bool reload = true)
         {
-            appliance.Server.LoadData(ApplianceStandIn.ApplianceServer.DefaultDataFile);
+            if (reload) appliance.Server.LoadData(ApplianceStandIn.ApplianceServer.DefaultDataFile);
             if (change != null) change(appliance.Server.Data);
             Ui.Reset();
             if (Do(() => ClientController.Instance.Client.Session.UserID) > 0)
@@ -142,7 +142,25 @@ namespace BackEnd.Tests
             WaitFor(() => button.Enabled, "the Logon button");
             Ui.Reset();
             Do(() => button.PerformClick());
-            WaitFor(() => !(ActiveView is LogonView) || Ui.Messages.Length > 0, "the start view");
+            try
+            {
+                WaitFor(() => !(ActiveView is LogonView) || Ui.Messages.Length > 0, "the start view");
+            }
+            catch (Exception e)
+            {
+                throw new Exception(e.Message + Do(() => string.Format(" (user {0}, button {1}, messages: {2})",
+                    ClientController.Instance.Client.Session.UserID, button.Enabled, string.Join("|", Ui.Messages))));
+            }
+        }
+
+        /// <summary>Logs off through the program (confirming), if it is logged on.</summary>
+        public void LogOff()
+        {
+            if (Do(() => ClientController.Instance.Client.Session.UserID) > 0)
+            {
+                Ui.Reset();
+                Do(() => SelveNex.AddInApplication.MainView.OnCommandBarItemClick(this, new CommandBarItemClickEventArgs((int)CommandBarItemId.DISCONNECT)));
+            }
         }
 
         public void Dispose()

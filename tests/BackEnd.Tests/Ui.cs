@@ -99,13 +99,26 @@ namespace BackEnd.Tests
                 }
                 try
                 {
-                    form.BeginInvoke(new Action(() => Answer(form)));
+                    form.BeginInvoke(new Action(() =>
+                    {
+                        form.VisibleChanged += Forget;
+                        Answer(form);
+                    }));
                 }
                 catch (InvalidOperationException)
                 {
                     lock (sync) seen.Remove(form);
                 }
             }
+        }
+
+        /// <summary>Once hidden, a dialog the code keeps and shows again is answered again.</summary>
+        private static void Forget(object sender, EventArgs e)
+        {
+            Form form = (Form)sender;
+            if (form.Visible) return;
+            form.VisibleChanged -= Forget;
+            lock (sync) seen.Remove(form);
         }
 
         private static void Answer(Form form)

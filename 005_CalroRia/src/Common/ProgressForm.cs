@@ -7,8 +7,9 @@ namespace CalroRia.Common
     /// <summary>
     /// Runs queued tasks one after another while the form is shown: StartTask is raised for a task,
     /// its handler starts the work and calls FinishedTask (from any thread) when the work is done,
-    /// then the next task starts. Cancel stops starting further tasks. When the last started task
-    /// has finished the form closes, and AllTasksFinished is raised once ShowDialog has returned.
+    /// then the next task starts. A task whose remote call fails (ClientController.OnException) is
+    /// finished too. Cancel stops starting further tasks. When the last started task has finished
+    /// the form closes, and AllTasksFinished is raised once ShowDialog has returned.
     /// </summary>
     public partial class ProgressForm
     {
@@ -50,16 +51,29 @@ namespace CalroRia.Common
 
         public new DialogResult ShowDialog()
         {
+            Solterix.Api.ClientController.Instance.OnException += TaskFailed;
             DialogResult result = base.ShowDialog();
+            Solterix.Api.ClientController.Instance.OnException -= TaskFailed;
             OnAllTasksFinished();
             return result;
         }
 
         public new DialogResult ShowDialog(IWin32Window owner)
         {
+            Solterix.Api.ClientController.Instance.OnException += TaskFailed;
             DialogResult result = base.ShowDialog(owner);
+            Solterix.Api.ClientController.Instance.OnException -= TaskFailed;
             OnAllTasksFinished();
             return result;
+        }
+
+        private void TaskFailed(object sender, Solterix.Api.ExceptionEventArgs e)
+        {
+            if (IsDisposed || !IsHandleCreated) return;
+            BeginInvoke(new Action(() =>
+            {
+                if (finishedCount < startedCount) OnTaskFinished();
+            }));
         }
 
         protected override void OnShown(EventArgs e)

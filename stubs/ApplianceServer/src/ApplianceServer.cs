@@ -30,7 +30,7 @@ namespace ApplianceStandIn
         private readonly MessageDispatcher dispatcher = new MessageDispatcher();
         private readonly List<KeyValuePair<string, MethodInfo>> getHandlers = new List<KeyValuePair<string, MethodInfo>>();
         private readonly Dictionary<string, long> sessions = new Dictionary<string, long>();
-        private readonly object dataLock = new object();
+        protected readonly object dataLock = new object();
         private HttpListener listener;
         private Thread listenerThread;
 

@@ -276,6 +276,7 @@ namespace CalroRia.Views.Settings
                         ClientController.Instance.Client.CoreServiceAsync.SaveLocalRecipient(alias.LocalRecipient, delegate(long recipientID)
                         {
                         });
+                        this.gridControl.RefreshDataSource();
                     }
                 }
             }

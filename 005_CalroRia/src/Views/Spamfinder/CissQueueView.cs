@@ -210,7 +210,7 @@ namespace CalroRia.Views.Spamfinder
          // through Invoke.
          qc.Query(key, delegate (object s, EventArgs ea)
          {
-            gcQueue.Invoke(new Action<TRoCissQueueItem[]>(UpdateDataSource), qc.Store.QueryResult.Rows);
+            gcQueue.Invoke(new Action<TRoCissQueueItem[]>(UpdateDataSource), new object[] { qc.Store.QueryResult.Rows });
             barButtonItemSearch.Enabled = true;
             HideLoadingIndicator();
          });
@@ -529,6 +529,7 @@ namespace CalroRia.Views.Spamfinder
       #region IDispose
       protected override void Dispose(bool disposing)
       {
+         if (disposing) CommandBarController.Instance.ComandBarItemClick -= OnCommandBarItemClick;
          if (disposing && (components != null))
          {
             components.Dispose();

@@ -46,6 +46,7 @@ namespace CalroRia.Views.Spamfinder
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing) CommandBarController.Instance.ComandBarItemClick -= OnCommandBarItemClick;
             if (disposing && (components != null))
             {
                 components.Dispose();

@@ -29,8 +29,8 @@ namespace CalroRia.Views.Spamfinder
 
         private void SpamQueueView_Load(object sender, EventArgs e)
         {
-            // This subscription is never removed in the shown code, so command-bar clicks reach
-            // this view even while another view is active.
+            // This subscription is removed only when the view is disposed (at logoff), so command-bar
+            // clicks reach this view even while another view is active.
             CommandBarController.Instance.ComandBarItemClick += OnCommandBarItemClick;
 
             // Load grid layout from settings
