@@ -113,13 +113,13 @@ namespace BackEnd.Tests
         /// </summary>
         public void LogOn(string username = "jdoe", string password = "secret", Action<ApplianceStandIn.ApplianceData> change = null, bool reload = true)
         {
+            // Logged off first and given time, so that no keep-alive ping is still on its way when
+            // the reload ends the session (a failed ping logs off once more).
+            LogOff();
+            Thread.Sleep(200);
             if (reload) appliance.Server.LoadData(ApplianceStandIn.ApplianceServer.DefaultDataFile);
             if (change != null) change(appliance.Server.Data);
             Ui.Reset();
-            if (Do(() => ClientController.Instance.Client.Session.UserID) > 0)
-            {
-                Do(() => SelveNex.AddInApplication.MainView.OnCommandBarItemClick(this, new CommandBarItemClickEventArgs((int)CommandBarItemId.DISCONNECT)));
-            }
             Do(() => Session.ClickControl("SOLTERIX"));
             WaitFor(() => ActiveView is LogonView, "the logon view");
             LogonView logon = (LogonView)ActiveView;

@@ -37,8 +37,8 @@ namespace BackEnd.Tests
             program.LogOn("admin", "admin");
 
             Assert.Contains("Logon as administrator is not allowed.", Ui.Messages);
-            program.WaitFor(() => program.ActiveView is LogonView, "the logon view");
-            Assert.Equal(0, program.Do(() => ClientController.Instance.Client.Session.UserID));
+            program.WaitFor(() => ClientController.Instance.Client.Session.UserID == 0, "the logoff");
+            Assert.IsType<LogonView>(program.ActiveView);
             Assert.False(program.IsEnabled(10002));
         }
 
