@@ -14,10 +14,13 @@ namespace CalroRia.Views.Settings
 {
     /// <summary>
     /// Lists the server's blocked sender addresses, with quick search, add, edit and bulk delete.
+    /// The user's other spam filter lists (addresses, domains or subject patterns, white or
+    /// black) are this view over their own list.
     /// </summary>
     public class AddressBlackListView : CalroRia.Base.BaseView
     {
-        private TRoAddressListEntry[] filterEntryList;
+        private readonly FilterListEntryType listType;
+        private Array filterEntryList;
         private ProgressForm progressForm;
         private IContainer components;
         private DevExpress.XtraBars.BarManager barManager;
@@ -47,16 +50,49 @@ namespace CalroRia.Views.Settings
         private GridColumn gridColumnAction;
         private LoadingPanel loadingPanel;
 
-        public AddressBlackListView()
+        public AddressBlackListView() : this(FilterListEntryType.AddressBlacklist)
         {
+        }
+
+        protected AddressBlackListView(FilterListEntryType listType)
+        {
+            this.listType = listType;
             InitializeComponent();
+            Name = ViewName;
+
+            if (IsWhiteList)
+            {
+                images.InsertImage(Properties.Resources.Accept, "Accept", typeof(Properties.Resources), 0);
+                // Whitelist entries always carry action 0 (pass through), so the column only
+                // shows on blacklists.
+                gridColumnAction.Visible = false;
+            }
+
+            if (listType == FilterListEntryType.DomainWhitelist || listType == FilterListEntryType.DomainBlacklist)
+            {
+                gridColumnID.Caption = "Domain";
+                gridColumnID.FieldName = "SenderDomain";
+            }
+            else if (listType == FilterListEntryType.SubjectWhitelist || listType == FilterListEntryType.SubjectBlacklist)
+            {
+                gridColumnID.Caption = "Subject pattern";
+                gridColumnID.FieldName = "SubjectPattern";
+            }
+        }
+
+        private bool IsWhiteList
+        {
+            get
+            {
+                return listType == FilterListEntryType.AddressWhitelist || listType == FilterListEntryType.DomainWhitelist || listType == FilterListEntryType.SubjectWhitelist;
+            }
         }
 
         #region Events
 
         private void AddressBlackListView_Load(object sender, EventArgs e)
         {
-            CalroRia.Settings.RestoreGridLayout("AddressBlackListView", gridControl);
+            CalroRia.Settings.RestoreGridLayout(ViewName, gridControl);
             // Parented to the grid so the panel overlays the grid area while loading.
             loadingPanel.Parent = gridControl;
         }
@@ -82,7 +118,7 @@ namespace CalroRia.Views.Settings
         {
             ClientController.Instance.OnException -= ClientErrorHandler;
             // Saved under the same key that Load uses to restore it.
-            CalroRia.Settings.SaveGridLayout("AddressBlackListView", gridControl);
+            CalroRia.Settings.SaveGridLayout(ViewName, gridControl);
             base.OnDeactivated();
         }
 
@@ -132,13 +168,36 @@ namespace CalroRia.Views.Settings
             // The service calls back with the result, possibly off the UI thread, so the grid is
             // filled through Invoke. HideLoadingIndicator does its own marshalling and can be
             // called directly.
-            ClientController.Instance.Client.SpamfinderServiceAsync.GetAddressBlackList(searchText, EntryList =>
-                                                                                {
-                                                                                    filterEntryList = EntryList;
+            var spamfinder = ClientController.Instance.Client.SpamfinderServiceAsync;
+            switch (listType)
+            {
+                case FilterListEntryType.AddressWhitelist:
+                    spamfinder.GetAddressWhiteList(searchText, EntryList => ListReceived(EntryList));
+                    break;
+                case FilterListEntryType.AddressBlacklist:
+                    spamfinder.GetAddressBlackList(searchText, EntryList => ListReceived(EntryList));
+                    break;
+                case FilterListEntryType.DomainWhitelist:
+                    spamfinder.GetDomainWhiteList(searchText, EntryList => ListReceived(EntryList));
+                    break;
+                case FilterListEntryType.DomainBlacklist:
+                    spamfinder.GetDomainBlackList(searchText, EntryList => ListReceived(EntryList));
+                    break;
+                case FilterListEntryType.SubjectWhitelist:
+                    spamfinder.GetSubjectWhiteList(searchText, EntryList => ListReceived(EntryList));
+                    break;
+                case FilterListEntryType.SubjectBlacklist:
+                    spamfinder.GetSubjectBlackList(searchText, EntryList => ListReceived(EntryList));
+                    break;
+            }
+        }
 
-                                                                                    Invoke(new Action(UpdateData));
-                                                                                    HideLoadingIndicator();
-                                                                                });
+        private void ListReceived(Array entryList)
+        {
+            filterEntryList = entryList;
+
+            Invoke(new Action(UpdateData));
+            HideLoadingIndicator();
         }
 
         private void UpdateData()
@@ -167,7 +226,7 @@ namespace CalroRia.Views.Settings
             if (e.IsGetData && e.Column == gridColumnImage)
             {
                 // Every row shows the same image, index 0, which is the "Reject" image inserted in
-                // the designer.
+                // the designer, or the "Accept" image inserted before it on a whitelist.
                 e.Value = images.Images[0];
             }
         }
@@ -234,26 +293,60 @@ namespace CalroRia.Views.Settings
 
         private void barButtonItemAdd_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            var entry = FilterListEntryForm.AddAddressListEntry(FilterListEntryType.AddressBlacklist);
-            if (entry != null)
+            var spamfinder = ClientController.Instance.Client.SpamfinderService;
+            switch (listType)
             {
-                // Saved synchronously before the refresh, so the reloaded list already contains
-                // the change.
-                ClientController.Instance.Client.SpamfinderService.SaveAddressListEntry(ref entry, false);
-                RefreshGrid();
+                case FilterListEntryType.AddressWhitelist:
+                case FilterListEntryType.AddressBlacklist:
+                    var entry = FilterListEntryForm.AddAddressListEntry(listType);
+                    if (entry == null) return;
+                    spamfinder.SaveAddressListEntry(ref entry, false);
+                    break;
+                case FilterListEntryType.DomainWhitelist:
+                case FilterListEntryType.DomainBlacklist:
+                    var domainEntry = FilterListEntryForm.AddDomainListEntry(listType);
+                    if (domainEntry == null) return;
+                    spamfinder.SaveDomainListEntry(ref domainEntry);
+                    break;
+                default:
+                    var subjectEntry = FilterListEntryForm.AddSubjectListEntry(listType);
+                    if (subjectEntry == null) return;
+                    spamfinder.SaveSubjectListEntry(ref subjectEntry);
+                    break;
             }
+
+            // Saved synchronously before the refresh, so the reloaded list already contains
+            // the change.
+            RefreshGrid();
         }
 
         private void barButtonItemEdit_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             // Uses the focused row, not the selection. Edit is enabled only when exactly one row
             // is selected.
-            var entry = (TRoAddressListEntry)gridView.GetFocusedRow();
-            if (entry != null && FilterListEntryForm.EditAddressListEntry(FilterListEntryType.AddressBlacklist, entry))
+            var spamfinder = ClientController.Instance.Client.SpamfinderService;
+            object row = gridView.GetFocusedRow();
+            if (row is TRoAddressListEntry entry)
             {
-                ClientController.Instance.Client.SpamfinderService.SaveAddressListEntry(ref entry, false);
-                RefreshGrid();
+                if (!FilterListEntryForm.EditAddressListEntry(listType, entry)) return;
+                spamfinder.SaveAddressListEntry(ref entry, false);
             }
+            else if (row is TRoDomainListEntry domainEntry)
+            {
+                if (!FilterListEntryForm.EditDomainListEntry(listType, domainEntry)) return;
+                spamfinder.SaveDomainListEntry(ref domainEntry);
+            }
+            else if (row is TRoSubjectListEntry subjectEntry)
+            {
+                if (!FilterListEntryForm.EditSubjectListEntry(listType, subjectEntry)) return;
+                spamfinder.SaveSubjectListEntry(ref subjectEntry);
+            }
+            else
+            {
+                return;
+            }
+
+            RefreshGrid();
         }
 
         private void barButtonItemDelete_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -274,8 +367,7 @@ namespace CalroRia.Views.Settings
             // StartDeleteEntry casts back.
             foreach (int rowHandle in gridView.GetSelectedRows())
             {
-                var entry = (TRoAddressListEntry)gridView.GetRow(rowHandle);
-                progressForm.AddTask(entry);
+                progressForm.AddTask(gridView.GetRow(rowHandle));
             }
 
             progressForm.ShowDialog();
@@ -283,13 +375,21 @@ namespace CalroRia.Views.Settings
 
         private void StartDeleteEntry(object sender, StartTaskEventArgs e)
         {
-            var entry = e.TaskData as TRoAddressListEntry;
+            var spamfinder = ClientController.Instance.Client.SpamfinderServiceAsync;
             // The task is reported finished only in the service callback, after the server has
             // handled the delete.
-            ClientController.Instance.Client.SpamfinderServiceAsync.DeleteAddressListEntry(entry.ID, () =>
-                                                                                   {
-                                                                                       progressForm.FinishedTask(e.TaskData);
-                                                                                   });
+            if (e.TaskData is TRoAddressListEntry entry)
+            {
+                spamfinder.DeleteAddressListEntry(entry.ID, () => progressForm.FinishedTask(e.TaskData));
+            }
+            else if (e.TaskData is TRoDomainListEntry domainEntry)
+            {
+                spamfinder.DeleteDomainListEntry(domainEntry.ID, () => progressForm.FinishedTask(e.TaskData));
+            }
+            else if (e.TaskData is TRoSubjectListEntry subjectEntry)
+            {
+                spamfinder.DeleteSubjectListEntry(subjectEntry.ID, () => progressForm.FinishedTask(e.TaskData));
+            }
         }
 
         private void progressForm_AllTasksFinished(object sender, EventArgs e)

@@ -3,7 +3,7 @@ namespace CalroRia.Views.Settings
     /// <summary>
     /// The user's domain blacklist.
     /// </summary>
-    public class DomainBlackListView : FilterListView
+    public class DomainBlackListView : AddressBlackListView
     {
         public DomainBlackListView() : base(FilterListEntryType.DomainBlacklist)
         {

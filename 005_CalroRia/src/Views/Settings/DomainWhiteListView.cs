@@ -3,7 +3,7 @@ namespace CalroRia.Views.Settings
     /// <summary>
     /// The user's domain whitelist.
     /// </summary>
-    public class DomainWhiteListView : FilterListView
+    public class DomainWhiteListView : AddressBlackListView
     {
         public DomainWhiteListView() : base(FilterListEntryType.DomainWhitelist)
         {

@@ -3,7 +3,7 @@ namespace CalroRia.Views.Settings
     /// <summary>
     /// The user's subject blacklist.
     /// </summary>
-    public class SubjectBlackListView : FilterListView
+    public class SubjectBlackListView : AddressBlackListView
     {
         public SubjectBlackListView() : base(FilterListEntryType.SubjectBlacklist)
         {

@@ -3,7 +3,7 @@ namespace CalroRia.Views.Settings
     /// <summary>
     /// The user's subject whitelist.
     /// </summary>
-    public class SubjectWhiteListView : FilterListView
+    public class SubjectWhiteListView : AddressBlackListView
     {
         public SubjectWhiteListView() : base(FilterListEntryType.SubjectWhitelist)
         {
