@@ -16,6 +16,53 @@ namespace DevExpress.Utils
 {
     public enum DefaultBoolean { True, False, Default }
 
+    /// <summary>
+    /// What a grid column and a tree list column share: a column is shown unless Visible is false
+    /// or VisibleIndex was set below 0; shown columns are ordered by VisibleIndex, then by their
+    /// place in the collection.
+    /// </summary>
+    public abstract class ColumnBase : Component
+    {
+        bool visible = true;
+        int visibleIndex = -1;
+        bool visibleIndexSet;
+
+        public bool Visible
+        {
+            get => IsShown;
+            set
+            {
+                visible = value;
+                if (value && visibleIndexSet && visibleIndex < 0) visibleIndexSet = false;
+                Changed();
+            }
+        }
+
+        public int VisibleIndex
+        {
+            get => IsShown ? (visibleIndexSet ? visibleIndex : 0) : -1;
+            set
+            {
+                visibleIndex = value;
+                visibleIndexSet = true;
+                visible = value >= 0;
+                Changed();
+            }
+        }
+
+        internal bool IsShown => visible && (!visibleIndexSet || visibleIndex >= 0);
+        internal abstract void Changed();
+
+        internal static List<T> Shown<T>(IList<T> columns) where T : ColumnBase
+        {
+            var order = new List<KeyValuePair<int, T>>();
+            for (int i = 0; i < columns.Count; i++)
+                if (columns[i].IsShown) order.Add(new KeyValuePair<int, T>(columns[i].visibleIndexSet ? columns[i].visibleIndex : 100000 + i, columns[i]));
+            order.Sort((a, b) => a.Key.CompareTo(b.Key));
+            return order.ConvertAll(p => p.Value);
+        }
+    }
+
     public enum FormatType { None, Numeric, DateTime, Custom }
 
     public enum HorzAlignment { Default, Near, Center, Far }

@@ -188,16 +188,10 @@ namespace DevExpress.XtraGrid.Columns
         public bool AllowFilter { get; set; } = true;
     }
 
-    /// <summary>
-    /// A grid column. It is shown unless Visible is false or VisibleIndex was set below 0;
-    /// shown columns are ordered by VisibleIndex, then by their place in the collection.
-    /// </summary>
-    public class GridColumn : Component
+    /// <summary>A grid column; shown and ordered as ColumnBase says.</summary>
+    public class GridColumn : ColumnBase
     {
         string fieldName, caption;
-        bool visible = true;
-        int visibleIndex = -1;
-        bool visibleIndexSet;
         int width = 75;
         RepositoryItem columnEdit;
 
@@ -219,34 +213,9 @@ namespace DevExpress.XtraGrid.Columns
         public ShowButtonModeEnum ShowButtonMode { get; set; }
         public UnboundColumnType UnboundType { get; set; }
 
-        public bool Visible
-        {
-            get => IsShown;
-            set
-            {
-                visible = value;
-                if (value && visibleIndexSet && visibleIndex < 0) visibleIndexSet = false;
-                Changed();
-            }
-        }
-
-        public int VisibleIndex
-        {
-            get => IsShown ? (visibleIndexSet ? visibleIndex : 0) : -1;
-            set
-            {
-                visibleIndex = value;
-                visibleIndexSet = true;
-                visible = value >= 0;
-                Changed();
-            }
-        }
-
-        internal bool IsShown => visible && (!visibleIndexSet || visibleIndex >= 0);
-        internal int OrderKey(int position) => visibleIndexSet ? visibleIndex : 100000 + position;
         internal bool IsImage => columnEdit is RepositoryItemPictureEdit || columnEdit is RepositoryItemImageComboBox;
 
-        internal void Changed() { View?.OnColumnChanged(); }
+        internal override void Changed() { View?.OnColumnChanged(); }
 
         public override string ToString() => caption ?? fieldName ?? Name ?? "";
     }
@@ -585,13 +554,8 @@ namespace DevExpress.XtraGrid.Views.Grid
                 grid.Rows.Clear();
                 grid.Columns.Clear();
                 shownColumns.Clear();
-                var order = new List<KeyValuePair<int, GridColumn>>();
-                for (int i = 0; i < Columns.Count; i++)
-                    if (Columns[i].IsShown) order.Add(new KeyValuePair<int, GridColumn>(Columns[i].OrderKey(i), Columns[i]));
-                order.Sort((a, b) => a.Key.CompareTo(b.Key));
-                foreach (var pair in order)
+                foreach (GridColumn column in ColumnBase.Shown(Columns))
                 {
-                    GridColumn column = pair.Value;
                     DataGridViewColumn gridColumn;
                     if (column.IsImage)
                     {

@@ -413,19 +413,10 @@ namespace DevExpress.XtraTreeList
         int HeaderHeight => OptionsView.ShowColumns ? RowHeight + 2 : 0;
         int ContentWidth => ClientSize.Width - (scrollBar.Visible ? scrollBar.Width : 0);
 
-        List<TreeListColumn> ShownColumns()
-        {
-            var order = new List<KeyValuePair<int, TreeListColumn>>();
-            for (int i = 0; i < Columns.Count; i++)
-                if (Columns[i].IsShown) order.Add(new KeyValuePair<int, TreeListColumn>(Columns[i].OrderKey(i), Columns[i]));
-            order.Sort((a, b) => a.Key.CompareTo(b.Key));
-            return order.ConvertAll(p => p.Value);
-        }
-
         /// <summary>Fixed-width columns keep their width; the others share what is left.</summary>
         List<KeyValuePair<TreeListColumn, Rectangle>> ColumnBounds()
         {
-            List<TreeListColumn> shown = ShownColumns();
+            List<TreeListColumn> shown = ColumnBase.Shown(Columns);
             int total = ContentWidth, fixedWidth = 0, weights = 0;
             foreach (TreeListColumn column in shown)
                 if (column.OptionsColumn.FixedWidth) fixedWidth += column.Width; else weights += Math.Max(1, column.Width);
@@ -907,13 +898,10 @@ namespace DevExpress.XtraTreeList.Columns
         public bool AllowSize { get; set; } = true;
     }
 
-    /// <summary>A tree list column; shown unless Visible is false or VisibleIndex was set below 0.</summary>
-    public class TreeListColumn : Component
+    /// <summary>A tree list column; shown and ordered as ColumnBase says.</summary>
+    public class TreeListColumn : ColumnBase
     {
         string caption;
-        bool visible = true;
-        int visibleIndex = -1;
-        bool visibleIndexSet;
         int width = 75;
 
         public TreeListColumn()
@@ -931,32 +919,7 @@ namespace DevExpress.XtraTreeList.Columns
         public TreeListOptionsColumn OptionsColumn { get; }
         public int AbsoluteIndex => TreeList == null ? -1 : TreeList.Columns.IndexOf(this);
 
-        public bool Visible
-        {
-            get => IsShown;
-            set
-            {
-                visible = value;
-                if (value && visibleIndexSet && visibleIndex < 0) visibleIndexSet = false;
-                Changed();
-            }
-        }
-
-        public int VisibleIndex
-        {
-            get => IsShown ? (visibleIndexSet ? visibleIndex : 0) : -1;
-            set
-            {
-                visibleIndex = value;
-                visibleIndexSet = true;
-                visible = value >= 0;
-                Changed();
-            }
-        }
-
-        internal bool IsShown => visible && (!visibleIndexSet || visibleIndex >= 0);
-        internal int OrderKey(int position) => visibleIndexSet ? visibleIndex : 100000 + position;
-        internal void Changed() { TreeList?.Invalidate(); }
+        internal override void Changed() { TreeList?.Invalidate(); }
     }
 
     public class TreeListColumnCollection : Collection<TreeListColumn>
