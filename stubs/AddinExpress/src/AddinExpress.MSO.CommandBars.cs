@@ -1,6 +1,5 @@
 // Stands in for Add-in Express (AddinExpress.MSO): command bars, their buttons and popups, context menus and Outlook's application events.
 using System;
-using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -33,44 +32,15 @@ namespace AddinExpress.MSO
     /// <summary>commandBar is the menu being shown; target the folder (folder menu) or the selection (item menu).</summary>
     public delegate void ADXOlContextMenu_EventHandler(object sender, object commandBar, object target);
 
-    public class ADXCommandBarControlCollection : Collection<ADXCommandBarControl>
+    public class ADXCommandBarControlCollection : ADXOwnedCollection<ADXCommandBarControl>
     {
-        private readonly object owner;
-
-        public ADXCommandBarControlCollection(object owner)
+        public ADXCommandBarControlCollection(object owner) : base(owner)
         {
-            this.owner = owner;
         }
 
-        protected override void InsertItem(int index, ADXCommandBarControl item)
+        protected override void SetParent(ADXCommandBarControl item, object parent)
         {
-            base.InsertItem(index, item);
-            item.Parent = this.owner;
-            ADXChangeNotifier.Raise(this);
-        }
-
-        protected override void SetItem(int index, ADXCommandBarControl item)
-        {
-            base.SetItem(index, item);
-            item.Parent = this.owner;
-            ADXChangeNotifier.Raise(this);
-        }
-
-        protected override void RemoveItem(int index)
-        {
-            this[index].Parent = null;
-            base.RemoveItem(index);
-            ADXChangeNotifier.Raise(this);
-        }
-
-        protected override void ClearItems()
-        {
-            foreach (ADXCommandBarControl control in this)
-            {
-                control.Parent = null;
-            }
-            base.ClearItems();
-            ADXChangeNotifier.Raise(this);
+            item.Parent = parent;
         }
     }
 

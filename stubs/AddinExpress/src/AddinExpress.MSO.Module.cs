@@ -1,6 +1,7 @@
 // Stands in for Add-in Express (AddinExpress.MSO): the add-in module an Office host loads, its events and host enums.
 using System;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Linq;
 using System.Runtime.InteropServices;
@@ -212,6 +213,50 @@ namespace AddinExpress.MSO
             {
                 this.OfficeColorSchemeChanged(this, scheme);
             }
+        }
+    }
+
+    /// <summary>Controls of a bar, a menu or a ribbon group: each knows its owner as Parent, and each change is shown.</summary>
+    public abstract class ADXOwnedCollection<T> : Collection<T>
+    {
+        private readonly object owner;
+
+        protected ADXOwnedCollection(object owner)
+        {
+            this.owner = owner;
+        }
+
+        protected abstract void SetParent(T item, object parent);
+
+        protected override void InsertItem(int index, T item)
+        {
+            base.InsertItem(index, item);
+            this.SetParent(item, this.owner);
+            ADXChangeNotifier.Raise(this);
+        }
+
+        protected override void SetItem(int index, T item)
+        {
+            base.SetItem(index, item);
+            this.SetParent(item, this.owner);
+            ADXChangeNotifier.Raise(this);
+        }
+
+        protected override void RemoveItem(int index)
+        {
+            this.SetParent(this[index], null);
+            base.RemoveItem(index);
+            ADXChangeNotifier.Raise(this);
+        }
+
+        protected override void ClearItems()
+        {
+            foreach (T control in this)
+            {
+                this.SetParent(control, null);
+            }
+            base.ClearItems();
+            ADXChangeNotifier.Raise(this);
         }
     }
 

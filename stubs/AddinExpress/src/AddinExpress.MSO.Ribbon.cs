@@ -1,7 +1,6 @@
 // Stands in for Add-in Express (AddinExpress.MSO): ribbon tabs, groups, buttons, menus, separators and ribbon context menus.
 using System;
 using System.Collections.Generic;
-using System.Collections.ObjectModel;
 using System.Collections.Specialized;
 using System.ComponentModel;
 using System.Drawing;
@@ -112,13 +111,10 @@ namespace AddinExpress.MSO
         public object Context { get; private set; }
     }
 
-    public class ADXRibbonControlCollection : Collection<ADXRibbonCustomControl>
+    public class ADXRibbonControlCollection : ADXOwnedCollection<ADXRibbonCustomControl>
     {
-        private readonly object owner;
-
-        public ADXRibbonControlCollection(object owner)
+        public ADXRibbonControlCollection(object owner) : base(owner)
         {
-            this.owner = owner;
         }
 
         public void AddRange(ADXRibbonCustomControl[] controls)
@@ -129,35 +125,9 @@ namespace AddinExpress.MSO
             }
         }
 
-        protected override void InsertItem(int index, ADXRibbonCustomControl item)
+        protected override void SetParent(ADXRibbonCustomControl item, object parent)
         {
-            base.InsertItem(index, item);
-            item.Parent = this.owner;
-            ADXChangeNotifier.Raise(this);
-        }
-
-        protected override void SetItem(int index, ADXRibbonCustomControl item)
-        {
-            base.SetItem(index, item);
-            item.Parent = this.owner;
-            ADXChangeNotifier.Raise(this);
-        }
-
-        protected override void RemoveItem(int index)
-        {
-            this[index].Parent = null;
-            base.RemoveItem(index);
-            ADXChangeNotifier.Raise(this);
-        }
-
-        protected override void ClearItems()
-        {
-            foreach (ADXRibbonCustomControl control in this)
-            {
-                control.Parent = null;
-            }
-            base.ClearItems();
-            ADXChangeNotifier.Raise(this);
+            item.Parent = parent;
         }
     }
 
