@@ -483,6 +483,14 @@ namespace DevExpress.XtraGrid.Views.Grid
                 DataGridView.HitTestInfo hit = grid.HitTest(e.X, e.Y);
                 if (hit.Type == DataGridViewHitTestType.Cell && hit.RowIndex >= 0 && !grid.Rows[hit.RowIndex].Selected) FocusedRowHandle = hit.RowIndex;
             };
+            // DevExpress reads a row's values from its item as it draws the row, so a change to the
+            // item shows without a refresh.
+            grid.CellFormatting += (s, e) =>
+            {
+                if (updating > 0 || e.RowIndex < 0 || e.ColumnIndex >= shownColumns.Count || !(grid.Rows[e.RowIndex].Tag is RowInfo info) || info.DataIndex >= list.Count) return;
+                e.Value = CellValue(info, e.ColumnIndex);
+                e.FormattingApplied = true;
+            };
             grid.CurrentCellChanged += (s, e) => { if (updating == 0 && grid.Restoring == 0) RaiseFocusedRowChanged(); };
             grid.SelectionChanged += (s, e) => { if (updating == 0 && grid.Restoring == 0) RaiseSelectionChanged(); };
             grid.ColumnHeaderMouseClick += (s, e) =>
@@ -637,23 +645,21 @@ namespace DevExpress.XtraGrid.Views.Grid
         void FillRow(DataGridViewRow row)
         {
             var info = (RowInfo)row.Tag;
-            object item = list[info.DataIndex];
             for (int c = 0; c < shownColumns.Count; c++)
             {
-                GridColumn column = shownColumns[c];
-                object raw = GetRawValue(item, info.DataIndex, column);
-                info.Raw[c] = raw;
-                if (column.IsImage)
-                {
-                    var imageCombo = column.ColumnEdit as RepositoryItemImageComboBox;
-                    row.Cells[c].Value = raw as Image ?? imageCombo?.GetImage(raw);
-                    if (imageCombo != null) row.Cells[c].ToolTipText = imageCombo.FindItem(raw)?.Description ?? "";
-                }
-                else
-                {
-                    row.Cells[c].Value = GetDisplayText(column, info.DataIndex, raw);
-                }
+                row.Cells[c].Value = CellValue(info, c);
+                if (shownColumns[c].IsImage && shownColumns[c].ColumnEdit is RepositoryItemImageComboBox imageCombo)
+                    row.Cells[c].ToolTipText = imageCombo.FindItem(info.Raw[c])?.Description ?? "";
             }
+        }
+
+        /// <summary>What the cell shows (its image or display text), read from the row's item; the raw value is kept for sorting.</summary>
+        object CellValue(RowInfo info, int c)
+        {
+            GridColumn column = shownColumns[c];
+            object raw = info.Raw[c] = GetRawValue(list[info.DataIndex], info.DataIndex, column);
+            if (!column.IsImage) return GetDisplayText(column, info.DataIndex, raw);
+            return raw as Image ?? (column.ColumnEdit as RepositoryItemImageComboBox)?.GetImage(raw);
         }
 
         object GetRawValue(object item, int dataIndex, GridColumn column)
@@ -793,8 +799,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             if (!IsValid(rowHandle) || column == null) return null;
             var info = (RowInfo)Grid.Rows[rowHandle].Tag;
-            int index = shownColumns.IndexOf(column);
-            return index >= 0 ? info.Raw[index] : GetRawValue(list[info.DataIndex], info.DataIndex, column);
+            return GetRawValue(list[info.DataIndex], info.DataIndex, column);
         }
 
         public object GetRowCellValue(int rowHandle, string fieldName) => GetRowCellValue(rowHandle, Columns.ColumnByFieldName(fieldName));

@@ -276,7 +276,6 @@ namespace CalroRia.Views.Settings
                         ClientController.Instance.Client.CoreServiceAsync.SaveLocalRecipient(alias.LocalRecipient, delegate(long recipientID)
                         {
                         });
-                        this.gridControl.RefreshDataSource();
                     }
                 }
             }
