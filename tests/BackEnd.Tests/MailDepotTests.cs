@@ -163,6 +163,25 @@ namespace BackEnd.Tests
         }
 
         [Fact]
+        public void AfterAMailWindowIsClosedChangingTheFocusedRowRaisesNoError()
+        {
+            Open();
+            Ui.OnForm = form =>
+            {
+                Ui.WaitFor(() => HeaderText(((MailForm)form).MailView).Contains("report-q3.csv"), "the mail's header");
+                form.Close();
+            };
+            DoubleClickRow("MD-1001");
+
+            SelectRows("MD-1004");
+
+            MailView preview = Ui.Field<MailView>(view, "mailView");
+            program.WaitFor(() => HeaderText(preview).Contains("agenda.txt"), "the preview of the next mail");
+            Ui.Pump();
+            Assert.Empty(Ui.Messages);
+        }
+
+        [Fact]
         public void SaveWritesTheOriginalMailAsEml()
         {
             Open();

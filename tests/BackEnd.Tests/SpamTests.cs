@@ -61,6 +61,24 @@ namespace BackEnd.Tests
         }
 
         [Fact]
+        public void TheCissSearchCaptionFollowsTheChosenField()
+        {
+            program.LogOn();
+            Rows("ciss");
+
+            foreach (string field in new[] { "barButtonItemRecipient", "barButtonItemSender" })
+            {
+                string caption = program.Do(() =>
+                {
+                    BarButtonItem button = Ui.Field<BarButtonItem>(program.ActiveView, field);
+                    button.Down = true;
+                    return button.Caption;
+                });
+                Assert.Equal(caption, program.Do(() => Ui.Field<BarSubItem>(program.ActiveView, "barSubItemQueryType").Caption));
+            }
+        }
+
+        [Fact]
         public void CissShowsTheCissQueueOfTheUsersAddresses()
         {
             program.LogOn();

@@ -14,6 +14,8 @@ namespace CalroRia.Common
       // Callers start loading the mail before ShowDialog; the view's window must exist by then,
       // so that the loaded mail can be handed to it from the service callback thread.
       IntPtr handle = this.MailView.Handle;
+      // A view may hand its own shared controller in; the closed window lets go of it.
+      this.FormClosed += (sender, e) => this.MailView.MailController = null;
     }
 
     public MailView MailView

@@ -157,6 +157,7 @@ namespace CalroRia.Views.Spamfinder
          this.barButtonItemSender.Id = 16;
          this.barButtonItemSender.Name = "barButtonItemSender";
          this.barButtonItemSender.Tag = 1;
+         this.barButtonItemSender.DownChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.QueryType_DownChanged);
          // 
          // barButtonItemRecipient
          // 
@@ -166,6 +167,7 @@ namespace CalroRia.Views.Spamfinder
          this.barButtonItemRecipient.Id = 17;
          this.barButtonItemRecipient.Name = "barButtonItemRecipient";
          this.barButtonItemRecipient.Tag = 2;
+         this.barButtonItemRecipient.DownChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.QueryType_DownChanged);
          // 
          // barButtonItemSearch
          // 
