@@ -388,7 +388,13 @@ namespace DevExpress.XtraBars
         internal void UpdateViews()
         {
             views.RemoveAll(v => v.IsDisposed);
-            foreach (ToolStripItem view in views) Item.UpdateView(this, view);
+            foreach (ToolStripItem view in views)
+            {
+                bool shown = view.Available;
+                Item.UpdateView(this, view);
+                // Mono's toolstrip places an item shown or hidden only when it is laid out anew.
+                if (view.Available != shown) view.Owner?.PerformLayout();
+            }
         }
     }
 
@@ -750,6 +756,8 @@ namespace DevExpress.XtraBars
             view.Enabled = Enabled;
             if (view is ToolStripControlHost host)
             {
+                // Mono's control host leaves its control shown when the item is hidden again.
+                host.Control.Visible = link.Visible;
                 if (host.Control is CheckEdit check) check.Text = link.Caption ?? "";
             }
             else if (view is ToolStripLabel label)

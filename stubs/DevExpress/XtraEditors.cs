@@ -495,6 +495,13 @@ namespace DevExpress.XtraEditors
             DecimalPlaces = properties.IsFloatValue ? 2 : 0;
         }
 
+        // DevExpress shows a float value with the decimals it has: none for a whole number.
+        protected override void UpdateEditText()
+        {
+            if (properties != null && properties.IsFloatValue) Text = Value.ToString("0.##");
+            else base.UpdateEditText();
+        }
+
         protected override void OnValueChanged(EventArgs e)
         {
             base.OnValueChanged(e);

@@ -119,6 +119,14 @@ namespace DevExpress.XtraGrid
         protected override void OnHandleCreated(EventArgs e) => KeepState(() => base.OnHandleCreated(e));
         protected override void OnBindingContextChanged(EventArgs e) => KeepState(() => base.OnBindingContextChanged(e));
 
+        // Mono's grid selects the row under a right click; a right click on a selected row keeps the selection.
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            int row = HitTest(e.X, e.Y).RowIndex;
+            if (e.Button == MouseButtons.Right && row >= 0 && Rows[row].Selected) KeepState(() => base.OnMouseDown(e));
+            else base.OnMouseDown(e);
+        }
+
         void KeepState(Action action)
         {
             int current = CurrentCell?.RowIndex ?? -1;
@@ -568,7 +576,6 @@ namespace DevExpress.XtraGrid.Views.Grid
                     if (column.IsImage)
                     {
                         gridColumn = new DataGridViewImageColumn { ImageLayout = DataGridViewImageCellLayout.Normal };
-                        gridColumn.DefaultCellStyle.NullValue = null;
                     }
                     else
                     {
@@ -659,8 +666,11 @@ namespace DevExpress.XtraGrid.Views.Grid
             GridColumn column = shownColumns[c];
             object raw = info.Raw[c] = GetRawValue(list[info.DataIndex], info.DataIndex, column);
             if (!column.IsImage) return GetDisplayText(column, info.DataIndex, raw);
-            return raw as Image ?? (column.ColumnEdit as RepositoryItemImageComboBox)?.GetImage(raw);
+            // Mono's image cell draws a broken-image mark for null, whatever the style's NullValue; a blank image draws nothing.
+            return raw as Image ?? (column.ColumnEdit as RepositoryItemImageComboBox)?.GetImage(raw) ?? NoImage;
         }
+
+        static readonly Image NoImage = new Bitmap(1, 1);
 
         object GetRawValue(object item, int dataIndex, GridColumn column)
         {

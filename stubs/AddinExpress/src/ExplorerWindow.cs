@@ -785,7 +785,12 @@ namespace OutlookStandIn
                     string tip = string.IsNullOrEmpty(ribbonControl.SuperTip) ? ribbonControl.ScreenTip : ribbonControl.ScreenTip + "\n" + ribbonControl.SuperTip;
                     item.ToolTipText = string.IsNullOrEmpty(tip) ? ribbonControl.Caption : tip;
                 }
-                item.Available = ribbonControl.Visible;
+                if (item.Available != ribbonControl.Visible)
+                {
+                    // Mono's toolstrip leaves an item it shows again unplaced until it is laid out anew.
+                    item.Available = ribbonControl.Visible;
+                    item.Owner?.PerformLayout();
+                }
                 item.Enabled = ribbonControl.Enabled;
                 return;
             }

@@ -59,6 +59,7 @@ namespace ApplianceStandIn
             {
                 found.Key.Remove(found.Value);
                 Data.Spamfinder.Delivered.Add(found.Value);
+                Console.WriteLine("Delivered {0} ({1}) to {2}", found.Value.MessageID, found.Value.Subject, found.Value.Recipient);
             }
         }
 
