@@ -785,12 +785,7 @@ namespace OutlookStandIn
                     string tip = string.IsNullOrEmpty(ribbonControl.SuperTip) ? ribbonControl.ScreenTip : ribbonControl.ScreenTip + "\n" + ribbonControl.SuperTip;
                     item.ToolTipText = string.IsNullOrEmpty(tip) ? ribbonControl.Caption : tip;
                 }
-                if (item.Available != ribbonControl.Visible)
-                {
-                    // Mono's toolstrip leaves an item it shows again unplaced until it is laid out anew.
-                    item.Available = ribbonControl.Visible;
-                    item.Owner?.PerformLayout();
-                }
+                SetAvailable(item, ribbonControl.Visible);
                 item.Enabled = ribbonControl.Enabled;
                 return;
             }
@@ -803,8 +798,19 @@ namespace OutlookStandIn
                     item.ToolTipText = string.IsNullOrEmpty(barControl.TooltipText) ? barControl.Caption : barControl.TooltipText;
                     item.Enabled = barControl.Enabled;
                 }
-                item.Available = barControl.Visible;
+                SetAvailable(item, barControl.Visible);
             }
+        }
+
+        private static void SetAvailable(ToolStripItem item, bool available)
+        {
+            if (item.Available == available)
+            {
+                return;
+            }
+            // Mono's toolstrip leaves an item it shows again unplaced until it is laid out anew.
+            item.Available = available;
+            item.Owner?.PerformLayout();
         }
 
         private TabPage NewPage(string name, string caption, Func<bool> shown)
