@@ -4,6 +4,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using DevExpress.Utils;
@@ -664,16 +665,27 @@ namespace DevExpress.XtraEditors
 
     public static class XtraMessageBox
     {
-        public static DialogResult Show(string text, string caption) => MessageBox.Show(text, caption);
+        public static DialogResult Show(string text, string caption) => OnGuiThread(() => MessageBox.Show(text, caption));
 
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) =>
-            MessageBox.Show(text, caption, buttons, icon);
+            OnGuiThread(() => MessageBox.Show(text, caption, buttons, icon));
 
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton) =>
-            MessageBox.Show(text, caption, buttons, icon, defaultButton);
+            OnGuiThread(() => MessageBox.Show(text, caption, buttons, icon, defaultButton));
 
         public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) =>
-            MessageBox.Show(owner, text, caption, buttons, icon);
+            OnGuiThread(() => MessageBox.Show(owner, text, caption, buttons, icon));
+
+        /// <summary>
+        /// Windows shows the box of a worker thread (an appliance callback) on that thread. Mono's
+        /// WinForms and libgdiplus are not safe with a second thread showing forms, so such a box
+        /// is shown on the thread of the open forms; the worker waits for the answer as before.
+        /// </summary>
+        private static DialogResult OnGuiThread(Func<DialogResult> show)
+        {
+            Form gui = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.IsHandleCreated);
+            return gui != null && gui.InvokeRequired ? (DialogResult)gui.Invoke(show) : show();
+        }
     }
 
     public class XtraDialogArgs

@@ -11,24 +11,32 @@ namespace BackEnd.Tests
     public class LogonViewTests : IDisposable
     {
         private readonly ApplianceFixture appliance;
-        private readonly Form form = new Form();
-        private readonly LogonView view;
+        private readonly ProgramFixture program;
+        private Form form;
+        private LogonView view;
         private int initialized;
 
         public LogonViewTests(ApplianceFixture appliance)
         {
             this.appliance = appliance;
+            // The view lives on the program's UI thread, as the add-in's pane does: Mono's WinForms
+            // and libgdiplus are not safe with a second thread showing forms.
+            program = appliance.Program;
             appliance.LogOffProgram();
             appliance.Client.Session.Reset();
             Ui.Reset();
             // As the add-in does when Outlook loads it, before any view exists.
             CalroRia.Brand.SetResourcePath(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "backend-tests"));
-            view = new LogonView();
-            view.Dock = DockStyle.Fill;
-            view.SessionInitialized += (sender, e) => initialized++;
-            form.Controls.Add(view);
-            form.Show();
-            view.OnActivated();
+            program.Do(() =>
+            {
+                form = new Form();
+                view = new LogonView();
+                view.Dock = DockStyle.Fill;
+                view.SessionInitialized += (sender, e) => initialized++;
+                form.Controls.Add(view);
+                form.Show();
+                view.OnActivated();
+            });
         }
 
         /// <summary>Types the URL, leaves the field (the realms are fetched), picks the realm,
@@ -37,16 +45,22 @@ namespace BackEnd.Tests
         {
             ComboBoxEdit url = Ui.Field<ComboBoxEdit>(view, "cbUrl");
             ComboBoxEdit realm = Ui.Field<ComboBoxEdit>(view, "cbRealm");
-            url.Focus();
-            url.Text = appliance.Url;
-            Ui.Field<TextEdit>(view, "edtUsername").Focus();
-            Ui.WaitFor(() => realm.Properties.Items.Contains("local") && realm.Enabled, "the realm list");
-            realm.SelectedIndex = realm.Properties.Items.IndexOf("local");
-            Ui.Field<TextEdit>(view, "edtUsername").Text = username;
-            Ui.Field<TextEdit>(view, "edtPassword").Text = password;
+            program.Do(() =>
+            {
+                url.Focus();
+                url.Text = appliance.Url;
+                Ui.Field<TextEdit>(view, "edtUsername").Focus();
+            });
+            program.WaitFor(() => realm.Properties.Items.Contains("local") && realm.Enabled, "the realm list");
+            program.Do(() =>
+            {
+                realm.SelectedIndex = realm.Properties.Items.IndexOf("local");
+                Ui.Field<TextEdit>(view, "edtUsername").Text = username;
+                Ui.Field<TextEdit>(view, "edtPassword").Text = password;
+            });
             SimpleButton logon = Ui.Field<SimpleButton>(view, "btnLogon");
-            Ui.WaitFor(() => logon.Enabled, "the Logon button");
-            logon.PerformClick();
+            program.WaitFor(() => logon.Enabled, "the Logon button");
+            program.Do(() => logon.PerformClick());
         }
 
         [Fact]
@@ -54,7 +68,7 @@ namespace BackEnd.Tests
         {
             LogOnAs("jdoe", "secret");
 
-            Ui.WaitFor(() => initialized == 1, "SessionInitialized");
+            program.WaitFor(() => initialized == 1, "SessionInitialized");
             Assert.Equal(2, appliance.Client.Session.UserID);
             Assert.NotNull(appliance.Client.Session.GroupPolicy);
             Assert.NotEmpty(appliance.Client.Session.LocalRecipientStore.Items);
@@ -66,17 +80,20 @@ namespace BackEnd.Tests
         {
             LogOnAs("jdoe", "wrong");
 
-            Ui.WaitFor(() => Ui.Messages.Length == 1, "the error message");
+            program.WaitFor(() => Ui.Messages.Length == 1, "the error message");
             Assert.Equal("Authentication failed.", Ui.Messages[0]);
-            Ui.Pump();
+            System.Threading.Thread.Sleep(300);
             Assert.Equal(0, initialized);
             Assert.Equal(0, appliance.Client.Session.UserID);
         }
 
         public void Dispose()
         {
-            view.OnDeactivated();
-            form.Dispose();
+            program.Do(() =>
+            {
+                view.OnDeactivated();
+                form.Dispose();
+            });
         }
     }
 }

@@ -177,7 +177,7 @@ namespace BackEnd.Tests
 
             MailView preview = Ui.Field<MailView>(view, "mailView");
             program.WaitFor(() => HeaderText(preview).Contains("agenda.txt"), "the preview of the next mail");
-            Ui.Pump();
+            System.Threading.Thread.Sleep(300);
             Assert.Empty(Ui.Messages);
         }
 

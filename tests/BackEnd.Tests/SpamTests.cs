@@ -319,7 +319,7 @@ namespace BackEnd.Tests
             try
             {
                 action();
-                Ui.Pump(300);
+                System.Threading.Thread.Sleep(300);
             }
             finally
             {

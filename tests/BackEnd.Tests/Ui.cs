@@ -57,17 +57,6 @@ namespace BackEnd.Tests
             }
         }
 
-        /// <summary>Pumps the message loop for a while (lets pending callbacks arrive).</summary>
-        public static void Pump(int ms = 300)
-        {
-            DateTime end = DateTime.Now.AddMilliseconds(ms);
-            while (DateTime.Now < end)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(10);
-            }
-        }
-
         /// <summary>A private field of the code under test, read as a user would see the control.</summary>
         public static T Field<T>(object owner, string name)
         {
