@@ -25,8 +25,6 @@ namespace BackEnd.Tests
             appliance.LogOffProgram();
             appliance.Client.Session.Reset();
             Ui.Reset();
-            // As the add-in does when Outlook loads it, before any view exists.
-            CalroRia.Brand.SetResourcePath(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "backend-tests"));
             program.Do(() =>
             {
                 form = new Form();
