@@ -174,8 +174,11 @@ namespace Solterix.Api.Controller
         /// </summary>
         private void PrepareMessage()
         {
+            TRoAcsQueryResultItem preparedRecord = record;
             ClientController.Instance.Client.MailDepotServiceAsync.PrepareMail(record.StorageGUID, record.ID, actionIdx,
                 delegate(TRoAcsMessageProperties MessageProperties) {
+                    if (!ReferenceEquals(preparedRecord, this.record))
+                        return;
                     this.messageProperties = MessageProperties;
                     UpdateProperties();
                     OnMailLoaded();
