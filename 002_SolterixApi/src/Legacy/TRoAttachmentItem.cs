@@ -29,7 +29,7 @@ namespace Solterix.Api.Legacy {
     /// the serialization methods; changing one without the other makes the declared format disagree
     /// with what is sent.
     /// </summary>
-    [RemObjects.SDK.StreamAsAttribute(RemObjects.SDK.StreamingFormat.Utf8String)]
+    [RemObjects.SDK.StreamAsAttribute(RemObjects.SDK.StreamingFormat.UTF8String)]
     public virtual string ID {
       get {
         return this.__ID;
@@ -41,7 +41,7 @@ namespace Solterix.Api.Legacy {
         this.TriggerPropertyChanged("ID");
       }
     }
-    [RemObjects.SDK.StreamAsAttribute(RemObjects.SDK.StreamingFormat.Utf8String)]
+    [RemObjects.SDK.StreamAsAttribute(RemObjects.SDK.StreamingFormat.UTF8String)]
     public virtual string MimeType {
       get {
         return this.__MimeType;
@@ -51,7 +51,7 @@ namespace Solterix.Api.Legacy {
         this.TriggerPropertyChanged("MimeType");
       }
     }
-    [RemObjects.SDK.StreamAsAttribute(RemObjects.SDK.StreamingFormat.Utf8String)]
+    [RemObjects.SDK.StreamAsAttribute(RemObjects.SDK.StreamingFormat.UTF8String)]
     public virtual string Encoding {
       get {
         return this.__Encoding;
@@ -61,7 +61,7 @@ namespace Solterix.Api.Legacy {
         this.TriggerPropertyChanged("Encoding");
       }
     }
-    [RemObjects.SDK.StreamAsAttribute(RemObjects.SDK.StreamingFormat.Utf8String)]
+    [RemObjects.SDK.StreamAsAttribute(RemObjects.SDK.StreamingFormat.UTF8String)]
     public virtual string ContentID {
       get {
         return this.__ContentID;
@@ -71,7 +71,7 @@ namespace Solterix.Api.Legacy {
         this.TriggerPropertyChanged("ContentID");
       }
     }
-    [RemObjects.SDK.StreamAsAttribute(RemObjects.SDK.StreamingFormat.Utf8String)]
+    [RemObjects.SDK.StreamAsAttribute(RemObjects.SDK.StreamingFormat.UTF8String)]
     public virtual string Description {
       get {
         return this.__Description;
@@ -81,7 +81,7 @@ namespace Solterix.Api.Legacy {
         this.TriggerPropertyChanged("Description");
       }
     }
-    [RemObjects.SDK.StreamAsAttribute(RemObjects.SDK.StreamingFormat.Utf8String)]
+    [RemObjects.SDK.StreamAsAttribute(RemObjects.SDK.StreamingFormat.UTF8String)]
     public virtual string Filename {
       get {
         return this.__Filename;
@@ -91,7 +91,7 @@ namespace Solterix.Api.Legacy {
         this.TriggerPropertyChanged("Filename");
       }
     }
-    [RemObjects.SDK.StreamAsAttribute(RemObjects.SDK.StreamingFormat.Utf8String)]
+    [RemObjects.SDK.StreamAsAttribute(RemObjects.SDK.StreamingFormat.UTF8String)]
     public virtual string Disposition {
       get {
         return this.__Disposition;
