@@ -44,7 +44,7 @@ namespace Solterix.Api.Legacy {
         this.TriggerPropertyChanged("QueryFilter");
       }
     }
-    [RemObjects.SDK.StreamAsAttribute(RemObjects.SDK.StreamingFormat.Utf8String)]
+    [RemObjects.SDK.StreamAsAttribute(RemObjects.SDK.StreamingFormat.UTF8String)]
     public virtual string DeputyAddress {
       get {
         return this.__DeputyAddress;
@@ -72,7 +72,7 @@ namespace Solterix.Api.Legacy {
         this.TriggerPropertyChanged("Rows");
       }
     }
-    [RemObjects.SDK.StreamAsAttribute(RemObjects.SDK.StreamingFormat.Utf8String)]
+    [RemObjects.SDK.StreamAsAttribute(RemObjects.SDK.StreamingFormat.UTF8String)]
     public virtual string SortField {
       get {
         return this.__SortField;
@@ -82,7 +82,7 @@ namespace Solterix.Api.Legacy {
         this.TriggerPropertyChanged("SortField");
       }
     }
-    [RemObjects.SDK.StreamAsAttribute(RemObjects.SDK.StreamingFormat.Utf8String)]
+    [RemObjects.SDK.StreamAsAttribute(RemObjects.SDK.StreamingFormat.UTF8String)]
     public virtual string SortDirection {
       get {
         return this.__SortDirection;
