@@ -125,6 +125,7 @@ namespace Solterix.Appliance.Api
             if (_serviceClient == null)
             {
                 _serviceClient = new JsonHttpClient(_baseUrl);
+                SetHttpClientOptions();
             }
 
             return _serviceClient;
