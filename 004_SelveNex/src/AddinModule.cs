@@ -1313,6 +1313,7 @@ namespace SelveNex
       this.adxCommandBarButtonCissDeliver.Tag = "10303";
       this.adxCommandBarButtonCissDeliver.TooltipText = "Deliver";
       this.adxCommandBarButtonCissDeliver.UpdateCounter = 12;
+      this.adxCommandBarButtonCissDeliver.Click += new AddinExpress.MSO.ADXClick_EventHandler(this.adxCommandBarButton_OnClick);
       // 
       // ADXCommandBarButton(this.adxCommandBarButtonCissDeliverWhitelistAddress)
       // 
@@ -1325,6 +1326,7 @@ namespace SelveNex
       this.adxCommandBarButtonCissDeliverWhitelistAddress.Tag = "10304";
       this.adxCommandBarButtonCissDeliverWhitelistAddress.TooltipText = "Deliver (whitelist address)";
       this.adxCommandBarButtonCissDeliverWhitelistAddress.UpdateCounter = 10;
+      this.adxCommandBarButtonCissDeliverWhitelistAddress.Click += new AddinExpress.MSO.ADXClick_EventHandler(this.adxCommandBarButton_OnClick);
       // 
       // ADXCommandBarButton(this.adxCommandBarButtonCissDeliverWhitelistDomain)
       // 
@@ -1337,6 +1339,7 @@ namespace SelveNex
       this.adxCommandBarButtonCissDeliverWhitelistDomain.Tag = "10305";
       this.adxCommandBarButtonCissDeliverWhitelistDomain.TooltipText = "Deliver (whitelist domain)";
       this.adxCommandBarButtonCissDeliverWhitelistDomain.UpdateCounter = 12;
+      this.adxCommandBarButtonCissDeliverWhitelistDomain.Click += new AddinExpress.MSO.ADXClick_EventHandler(this.adxCommandBarButton_OnClick);
       // 
       // ADXCommandBarButton(this.adxCommandBarButtonDeleteCissMail)
       // 

@@ -130,6 +130,21 @@ namespace BackEnd.Tests
             Assert.Contains(appliance.Server.Data.Spamfinder.SpamQueue, i => i.RecipientID == "1004");
         }
 
+        [Fact]
+        public void OnOutlookBefore2010TheCissToolbarsDeliverButtonDelivers()
+        {
+            program.LogOn();
+            Select("ciss", "2002");
+            // Outlook before 2010 shows the add-in's command bar instead of its ribbon; this raises
+            // the bar's Deliver button as Outlook does on a click.
+            ADXCommandBarButton deliver = Ui.Field<ADXCommandBarButton>(program.Session.Module, "adxCommandBarButtonCissDeliver");
+
+            program.Do(() => typeof(ADXCommandBarButton).GetMethod("RaiseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(deliver, null));
+
+            program.WaitFor(() => !RowIDs().Contains("2002"), "the delivered mail to leave the list");
+            Assert.Contains(appliance.Server.Data.Spamfinder.Delivered, i => i.RecipientID == "2002");
+        }
+
         [Theory]
         [InlineData(10204, "spam", "1006", "info@partner-shop.example")]
         [InlineData(10304, "ciss", "2003", "tools@devtools.example")]
