@@ -305,7 +305,14 @@ namespace SelveNex
 
                     System.Windows.Forms.Application.DoEvents();
 
-                    mail = nameSpace.GetItemFromID(item.ItemEntryID, storeID) as MailItem;
+                    try
+                    {
+                        mail = nameSpace.GetItemFromID(item.ItemEntryID, storeID) as MailItem;
+                    }
+                    catch (COMException)
+                    {
+                        mail = null;
+                    }
 
                     try
                     {
@@ -603,7 +610,10 @@ namespace SelveNex
             {
                 // The COM folder is released when another action replaces Move.
                 if (targetFolderAfterArchiving != null)
+                {
                     Marshal.ReleaseComObject(targetFolderAfterArchiving);
+                    targetFolderAfterArchiving = null;
+                }
             }
         }
 
