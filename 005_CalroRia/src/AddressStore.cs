@@ -120,23 +120,26 @@ namespace CalroRia
                 }
             }
 
-            // Unlike the two lists above, this is cleared and refilled without its lock.
-            PolicyDeputyGroups.Clear();
-            if (userAddressesResponse.DeputyGroups != null)
+            // Like the two lists above, this is cleared and refilled under its lock.
+            lock (PolicyDeputyGroups)
             {
-                foreach (var deputyAddress in userAddressesResponse.DeputyGroups)
+                PolicyDeputyGroups.Clear();
+                if (userAddressesResponse.DeputyGroups != null)
                 {
-
-                    var policyDeputyGroup = new PolicyDeputyGroup(deputyAddress.Name);
-                    if (deputyAddress.Addresses != null)
+                    foreach (var deputyAddress in userAddressesResponse.DeputyGroups)
                     {
-                        foreach (var rootDeputyAddress in deputyAddress.Addresses)
-                        {
-                            policyDeputyGroup.Addresses.Add(new DeputyAddress(rootDeputyAddress, false));
-                        }
 
-                        // A group with null Addresses is skipped entirely, not added as empty.
-                        PolicyDeputyGroups.Add(policyDeputyGroup);
+                        var policyDeputyGroup = new PolicyDeputyGroup(deputyAddress.Name);
+                        if (deputyAddress.Addresses != null)
+                        {
+                            foreach (var rootDeputyAddress in deputyAddress.Addresses)
+                            {
+                                policyDeputyGroup.Addresses.Add(new DeputyAddress(rootDeputyAddress, false));
+                            }
+
+                            // A group with null Addresses is skipped entirely, not added as empty.
+                            PolicyDeputyGroups.Add(policyDeputyGroup);
+                        }
                     }
                 }
             }
