@@ -358,8 +358,20 @@ namespace CalroRia
 
         return true;
       }
-      catch 
+      catch (Exception ex)
       {
+        Log.Error(ex, "TryAutoLogon failed");
+        if (_client.IsAuthenticated)
+        {
+          try
+          {
+            await _client.LogoutAsync();
+          }
+          catch (Exception logoutEx)
+          {
+            Log.Warning(logoutEx, "Logout after failed auto logon failed");
+          }
+        }
       }
 
       return false;
