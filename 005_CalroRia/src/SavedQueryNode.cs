@@ -95,6 +95,11 @@ namespace CalroRia
 
         public void RemoveAll()
         {
+            if (this.childNodes == null)
+            {
+                return;
+            }
+
             foreach (var childNode in this.childNodes)
             {
                 childNode.RemoveAll();
