@@ -25,6 +25,7 @@ namespace CalroRia.Views
         private MailDepotController mdc;
 
         private string _selectedCategory;
+        private int _loadVersion;
 
         public CategoryVotingForm(MailDepotController mdc)
         {
@@ -218,9 +219,12 @@ namespace CalroRia.Views
             };
 
             ShowLoadingIndicator();
+            var version = ++_loadVersion;
             // The query runs once for the category held in _selectedCategory when the query object
             // was built above.
             await store.Query(query);
+            // A newer load or a closed form owns the grid and the loading panel now.
+            if (IsDisposed || version != _loadVersion) return;
             // GridDataLoaded touches the grid, so it is invoked on the UI thread whatever thread
             // the awaited query resumed on.
             Invoke(new MethodInvoker(delegate
@@ -495,8 +499,17 @@ namespace CalroRia.Views
             // The vote applies to the category currently selected in the tree, and the list is
             // then reloaded so decided mails drop out if their new state is not one of the queried
             // states.
-            await App.Instance.Client.VoteSuggestionAsync(_selectedCategory, selectedTransactionIDs, VoteType.ACCEPT);
-            await LoadGridData();
+            try
+            {
+                await App.Instance.Client.VoteSuggestionAsync(_selectedCategory, selectedTransactionIDs, VoteType.ACCEPT);
+                await LoadGridData();
+            }
+            catch (Exception ex)
+            {
+                HideLoadingIndicator();
+                AlvarioMessageBox.ShowError(ex.Message, App.Instance.HostWindow);
+                return;
+            }
             HideLoadingIndicator();
             AlvarioMessageBox.ShowInformation(I18n.GetText("SuggestionsAccepted"), App.Instance.HostWindow);
         }
@@ -506,8 +519,17 @@ namespace CalroRia.Views
             var selectedTransactionIDs = GetSelectedTransactionIDs();
             ShowLoadingIndicator();
             // Same sequence as accept, with a reject vote.
-            await App.Instance.Client.VoteSuggestionAsync(_selectedCategory, selectedTransactionIDs, VoteType.REJECT);
-            await LoadGridData();
+            try
+            {
+                await App.Instance.Client.VoteSuggestionAsync(_selectedCategory, selectedTransactionIDs, VoteType.REJECT);
+                await LoadGridData();
+            }
+            catch (Exception ex)
+            {
+                HideLoadingIndicator();
+                AlvarioMessageBox.ShowError(ex.Message, App.Instance.HostWindow);
+                return;
+            }
             HideLoadingIndicator();
             AlvarioMessageBox.ShowInformation(I18n.GetText("SuggestionsRejected"), App.Instance.HostWindow);
         }
