@@ -286,10 +286,10 @@ namespace CalroRia.Views
             using (var dlg = new FilterListEntryForm(type))
             {
                 dlg.SetEntry(entry);
-                // Only Description, Action and ValidTo are written back. The filter value shown in
-                // the dialog is never copied into the entry, even if it was changed.
+                // The filter value, Description, Action and ValidTo are written back.
                 if (dlg.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
+                    entry.SenderAddress = dlg.textEditFilterValue.EditValue.ToString().Trim();
                     entry.Description = dlg.textEditDescription.EditValue.ToString().Trim();
                     entry.Action = dlg.Action;
                     entry.ValidTo = dlg.dateEditValidTo.DateTime.Date;
@@ -335,6 +335,7 @@ namespace CalroRia.Views
                 dlg.SetEntry(entry);
                 if (dlg.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
+                    entry.SenderDomain = dlg.textEditFilterValue.EditValue.ToString().Trim();
                     entry.Description = dlg.textEditDescription.EditValue.ToString().Trim();
                     entry.Action = dlg.Action;
                     entry.ValidTo = dlg.dateEditValidTo.DateTime.Date;
@@ -380,6 +381,7 @@ namespace CalroRia.Views
                 dlg.SetEntry(entry);
                 if (dlg.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
+                    entry.SubjectPattern = dlg.textEditFilterValue.EditValue.ToString().Trim();
                     entry.Description = dlg.textEditDescription.EditValue.ToString().Trim();
                     entry.Action = dlg.Action;
                     entry.ValidTo = dlg.dateEditValidTo.DateTime.Date;
