@@ -1674,7 +1674,13 @@ namespace CalroRia.Views
 
                 if (saveFileDialog.ShowDialog() == DialogResult.OK)
                 {
-                    DownloadMessage(item, saveFileDialog.FileName, useEncrypted);
+                    DownloadMessage(item, saveFileDialog.FileName, useEncrypted).ContinueWith((t) =>
+                    {
+                        if (t.IsFaulted)
+                        {
+                            AlvarioMessageBox.ShowError(t.Exception.InnerException.Message, new ActiveWin32Window());
+                        }
+                    });
                 }
             }
         }
@@ -1820,14 +1826,28 @@ namespace CalroRia.Views
             ShowHistory();
         }
 
-        private void barButtonItemDeliverMessage_ItemClick(object sender, ItemClickEventArgs e)
+        private async void barButtonItemDeliverMessage_ItemClick(object sender, ItemClickEventArgs e)
         {
-            DeliverMessage();
+            try
+            {
+                await DeliverMessage();
+            }
+            catch (Exception ex)
+            {
+                AlvarioMessageBox.ShowError(ex.Message, App.Instance.HostWindow);
+            }
         }
 
-        private void barButtonItemForwardMessage_ItemClick(object sender, ItemClickEventArgs e)
+        private async void barButtonItemForwardMessage_ItemClick(object sender, ItemClickEventArgs e)
         {
-            ForwardMessage();
+            try
+            {
+                await ForwardMessage();
+            }
+            catch (Exception ex)
+            {
+                AlvarioMessageBox.ShowError(ex.Message, App.Instance.HostWindow);
+            }
         }
 
         /// <summary>
