@@ -394,14 +394,16 @@ namespace CalroRia.Views.Settings
 
         private void progressForm_AllTasksFinished(object sender, EventArgs e)
         {
-            // A new ProgressForm is built for every bulk delete, so the finished one is disposed
-            // and the field cleared here.
-            progressForm.Dispose();
-            progressForm = null;
-
-            // AllTasksFinished may be raised from a delete callback, and RefreshGrid reads the
-            // query editor and shows the panel, so it is marshalled to the UI thread.
-            Invoke(new Action(RefreshGrid));
+            // AllTasksFinished may be raised from a delete callback, and both the form and
+            // RefreshGrid (which reads the query editor and shows the panel) belong to the UI
+            // thread, so this work is marshalled there. A new ProgressForm is built for every
+            // bulk delete, so the finished one is disposed and the field cleared here.
+            Invoke(new Action(() =>
+                              {
+                                  progressForm.Dispose();
+                                  progressForm = null;
+                                  RefreshGrid();
+                              }));
         }
 
         #endregion
