@@ -74,8 +74,16 @@ namespace CalroRia.Views.Settings
             Instance.Client.CoreServiceAsync.ChangePassword(oldpassword, newpassword, () =>
             {
                 // The callback may arrive off the UI thread, so closing the form is marshalled
-                // through Invoke.
-                Invoke(new Action(PasswordChanged));
+                // through Invoke. The dialog may already be closed by then.
+                if (IsDisposed || !IsHandleCreated)
+                    return;
+                try
+                {
+                    Invoke(new Action(PasswordChanged));
+                }
+                catch (ObjectDisposedException)
+                {
+                }
             });
         }
 
