@@ -308,6 +308,10 @@ namespace CalroRia.Views.Settings
         private void barButtonItemSetPrimaryAddess_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             EmailAliasEntry alias = (EmailAliasEntry)this.gridView.GetFocusedRow();
+            if (alias == null)
+            {
+                return;
+            }
             // The primary address is set by e-mail address rather than by recipient ID. The grid
             // refreshes only once the service confirms.
             ClientController.Instance.Client.CoreServiceAsync.SetPrimaryAddress(alias.EmailAddress, delegate()
