@@ -558,10 +558,17 @@ namespace CalroRia.Views
 				// Deliver then add sender to whitelist
 				DeliverSelectedMails();
 				
-				foreach (MailQueueItem item in items)
+				try
 				{
-					string senderAddress = item.Sender;
-					await AddAddressToWhiteList(senderAddress);
+					foreach (MailQueueItem item in items)
+					{
+						string senderAddress = item.Sender;
+						await AddAddressToWhiteList(senderAddress);
+					}
+				}
+				catch (Exception ex)
+				{
+					AlvarioMessageBox.ShowError(ex.Message, App.Instance.HostWindow);
 				}
 			}
 		}
@@ -576,12 +583,19 @@ namespace CalroRia.Views
 				// Deliver then add sender domain to whitelist
 				DeliverSelectedMails();
 				
-				foreach (MailQueueItem item in items)
+				try
 				{
-					// The domain is taken from the sender text as EmailAddress parses it; with
-					// several mails from one domain, the same domain is added once per mail.
-					EmailAddress email = new EmailAddress(item.Sender);
-					await AddDomainToWhiteList(email.Domain);
+					foreach (MailQueueItem item in items)
+					{
+						// The domain is taken from the sender text as EmailAddress parses it; with
+						// several mails from one domain, the same domain is added once per mail.
+						EmailAddress email = new EmailAddress(item.Sender);
+						await AddDomainToWhiteList(email.Domain);
+					}
+				}
+				catch (Exception ex)
+				{
+					AlvarioMessageBox.ShowError(ex.Message, App.Instance.HostWindow);
 				}
 			}
 		}
@@ -604,7 +618,7 @@ namespace CalroRia.Views
 			{
 				if (t.IsFaulted)
 				{
-					AlvarioMessageBox.ShowError(t.Exception.InnerException.Message, App.Instance.HostWindow);
+					Invoke(new MethodInvoker(() => AlvarioMessageBox.ShowError(t.Exception.InnerException.Message, App.Instance.HostWindow)));
 					return;
 				}
 
@@ -623,7 +637,7 @@ namespace CalroRia.Views
 			{
 				if (t.IsFaulted)
 				{
-					AlvarioMessageBox.ShowError(t.Exception.InnerException.Message, App.Instance.HostWindow);
+					Invoke(new MethodInvoker(() => AlvarioMessageBox.ShowError(t.Exception.InnerException.Message, App.Instance.HostWindow)));
 					return;
 				}
 
