@@ -205,7 +205,7 @@ namespace CalroRia.Views.Spamfinder
                 gcQueue.Invoke(new System.Action<TRoSpamQueueItem[]>(UpdateDataSource), new object[] {qc.Store.QueryResult.Rows});
                 // Re-enabling the search button is the end of the in-flight guard; if this
                 // callback never runs, only ClientErrorHandler turns the button back on.
-                barButtonItemSearch.Enabled = true;
+                gcQueue.Invoke(new System.Action(() => barButtonItemSearch.Enabled = true));
                 HideLoadingIndicator();
             });
         }
@@ -438,7 +438,7 @@ namespace CalroRia.Views.Spamfinder
             // completion, so delivered rows stay visible until then.
             qc.Store.DeliverMails(ids, (s, ea) =>
             {
-                DoQuery();
+                gcQueue.Invoke(new System.Action(DoQuery));
             });
         }
 
@@ -447,7 +447,7 @@ namespace CalroRia.Views.Spamfinder
             string[] ids = GetselectedRecipientIDs();
             qc.Store.DeleteMails(ids, (s, ea) =>
             {
-                DoQuery();
+                gcQueue.Invoke(new System.Action(DoQuery));
             });
         }
 
