@@ -540,6 +540,23 @@ namespace BackEnd.Tests
         }
 
         [Fact]
+        public void AddressBlacklistEditSavesAChangedAddress()
+        {
+            AddressBlackListView view = OpenBlacklist();
+            Ui.OnForm = form =>
+            {
+                Type(form, "textEditFilterValue", "offers@cheaper-pills.example");
+                Click(form, "okBtn");
+            };
+
+            Press(view, "barButtonItemEdit");
+
+            WaitForRows<TRoAddressListEntry>(view, rows => rows[0].SenderAddress == "offers@cheaper-pills.example", "the changed address");
+            Assert.NotNull(ListEntry("offers@cheaper-pills.example"));
+            Assert.Null(ListEntry("offers@cheap-pills.example"));
+        }
+
+        [Fact]
         public void AddressBlacklistDeleteRemovesTheEntry()
         {
             AddressBlackListView view = OpenBlacklist();

@@ -253,9 +253,7 @@ namespace CalroRia.Views.Settings
 				form.SetEntry(entry);
 				if (form.ShowDialog() == DialogResult.OK)
 				{
-					// Only description, action and expiry are copied back; an edited filter value
-					// is validated but discarded, so the address itself cannot be changed through
-					// this method.
+					entry.SenderAddress = form.textEditFilterValue.EditValue.ToString().Trim();
 					entry.Description = form.textEditDescription.EditValue.ToString().Trim();
 					entry.Action = form.Action;
 					entry.ValidTo = form.dateEditValidTo.DateTime.Date;
@@ -300,6 +298,7 @@ namespace CalroRia.Views.Settings
 				form.SetEntry(entry);
 				if (form.ShowDialog() == DialogResult.OK)
 				{
+					entry.SenderDomain = form.textEditFilterValue.EditValue.ToString().Trim();
 					entry.Description = form.textEditDescription.EditValue.ToString().Trim();
 					entry.Action = form.Action;
 					entry.ValidTo = form.dateEditValidTo.DateTime.Date;
@@ -344,6 +343,7 @@ namespace CalroRia.Views.Settings
 				form.SetEntry(entry);
 				if (form.ShowDialog() == DialogResult.OK)
 				{
+					entry.SubjectPattern = form.textEditFilterValue.EditValue.ToString().Trim();
 					entry.Description = form.textEditDescription.EditValue.ToString().Trim();
 					entry.Action = form.Action;
 					entry.ValidTo = form.dateEditValidTo.DateTime.Date;
