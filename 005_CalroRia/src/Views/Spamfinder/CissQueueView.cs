@@ -211,7 +211,7 @@ namespace CalroRia.Views.Spamfinder
          qc.Query(key, delegate (object s, EventArgs ea)
          {
             gcQueue.Invoke(new Action<TRoCissQueueItem[]>(UpdateDataSource), new object[] { qc.Store.QueryResult.Rows });
-            barButtonItemSearch.Enabled = true;
+            gcQueue.Invoke(new Action(() => barButtonItemSearch.Enabled = true));
             HideLoadingIndicator();
          });
       }
@@ -468,7 +468,7 @@ namespace CalroRia.Views.Spamfinder
          string[] recipientIDs = GetselectedRecipientIDs();
          qc.Store.DeliverMails(recipientIDs, delegate (object s, EventArgs ea)
          {
-            DoQuery();
+            gcQueue.Invoke(new Action(DoQuery));
          });
       }
 
@@ -477,7 +477,7 @@ namespace CalroRia.Views.Spamfinder
          string[] recipientIDs = GetselectedRecipientIDs();
          qc.Store.DeleteMails(recipientIDs, delegate (object s, EventArgs ea)
          {
-            DoQuery();
+            gcQueue.Invoke(new Action(DoQuery));
          });
       }
 
