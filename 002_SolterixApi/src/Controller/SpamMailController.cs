@@ -149,8 +149,11 @@ namespace Solterix.Api.Controller
 
         private void LoadAttachmentList()
         {
-            ClientController.Instance.Client.SpamfinderServiceAsync.GetMessageAttachmentList(ID, delegate(TRoAttachmentItem[] AttachmentList)
+            string requestedID = ID;
+            ClientController.Instance.Client.SpamfinderServiceAsync.GetMessageAttachmentList(requestedID, delegate(TRoAttachmentItem[] AttachmentList)
                 {
+                    if (requestedID != ID)
+                        return;
                     attachments = new List<Attachment>();
                     // Indices are list positions, not server-side ids. An empty list still raises
                     // MailLoaded, with zero attachments.
