@@ -1840,10 +1840,10 @@ namespace SelveNex
       log.Debug("SetExplorerFolder ...");
       log.Debug(" - Set folder: " + Folder.Name);
 
-      // Outlook 2000 and 2002 are switched by assigning CurrentFolder. All later versions get
-      // SelectFolder through late binding, so this code compiles against interop types that lack
-      // that method.
-      if ((_outlookVersion == 2000) || (_outlookVersion == 2002))
+      // Outlook before 2010 is switched by assigning CurrentFolder; it has no SelectFolder. From 2010
+      // on, SelectFolder is called through late binding, so this code compiles against interop
+      // types that lack that method.
+      if (_outlookVersion < 2010)
       {
         Explorer.CurrentFolder = Folder;
       }
